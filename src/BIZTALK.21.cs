@@ -1,0 +1,106 @@
+using System;
+using System.IO.Ports;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace QUADATIX
+{
+    public partial class BIZTALK : Form
+    {
+        private async void buttonWriteComportWrite_Click(object sender, EventArgs e)
+        {
+            int bytesBefore = serialPort1.BytesToRead;
+            connect(sender, e);
+            await Task.Delay(100);
+            Console.WriteLine(bytesBefore + " before");
+            if (bytesBefore == 3 | bytesBefore == 4)
+            {
+                MessageBox.Show("Check if radio is powered on and you have a full charge.", "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                timerWrite.Stop();
+                progressBarWriteComport.Value = 0;
+                progressBarWriteComport.Visible = false;
+                buttonWriteComportBack.Enabled = true;
+                buttonWriteComportWrite.Enabled = true;
+                comboBoxWriteComport.Enabled = true;
+            }
+            else
+            {
+                await Task.Delay(1600);
+                Console.WriteLine(bytesBefore + " after");
+                sendtwo(sender, e);
+                await Task.Delay(1700);
+                sendsix(sender, e);
+                await Task.Delay(1700);
+                sendFs(sender, e);
+                await Task.Delay(1700);
+                sendChOne(sender, e);
+                await Task.Delay(1700);
+                sendChTwo(sender, e);
+                await Task.Delay(1700);
+                sendChThree(sender, e);
+                await Task.Delay(1700);
+                sendChFour(sender, e);
+                await Task.Delay(1700);
+                sendChFive(sender, e);
+                await Task.Delay(1700);
+                sendChSix(sender, e);
+                await Task.Delay(1700);
+                sendChSeven(sender, e);
+                await Task.Delay(1700);
+                sendChEight(sender, e);
+                await Task.Delay(1700);
+                sendChNine(sender, e);
+                await Task.Delay(1700);
+                sendChTen(sender, e);
+                await Task.Delay(1700);
+                sendChEleven(sender, e);
+                await Task.Delay(1700);
+                sendChTwelve(sender, e);
+                await Task.Delay(1700);
+                sendChThirteen(sender, e);
+                await Task.Delay(1700);
+                sendChFourteen(sender, e);
+                await Task.Delay(1700);
+                sendChFifteen(sender, e);
+                await Task.Delay(1700);
+                sendChSixteen(sender, e);
+                await Task.Delay(1700);
+                sendSideButtons(sender, e);
+                await Task.Delay(1700);
+                sendVoiceOption(sender, e);
+                await Task.Delay(1700);
+                sendOptionsMenu(sender, e);
+                await Task.Delay(2100);
+                sendWriteUseless1(sender, e);
+                await Task.Delay(1700);
+                sendWriteUseless2(sender, e);
+                await Task.Delay(1700);
+                sendWriteIDunno1(sender, e);
+                await Task.Delay(1700);
+                sendWriteIDunno2(sender, e);
+                await Task.Delay(1700);
+                sendWriteIDunno3(sender, e);
+                await Task.Delay(1700);
+                sendWriteSecondToLast(sender, e);
+                await Task.Delay(1700);
+                sendWriteEnd(sender, e);
+            }
+        }
+        private async void comboBoxWriteComport_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBoxWriteComport.Text != "")
+            {
+                labelWriteComportSelect.Visible = false;
+                labelWriteComportTurn.Visible = true;
+                await Task.Delay(1000);
+                buttonWriteComportWrite.Visible = true;
+            }
+            else
+            {
+                buttonWriteComportWrite.Visible = false;
+                labelWriteComportTurn.Visible = false;
+                labelWriteComportSelect.Visible = true;
+            }
+        }
+    }
+}
