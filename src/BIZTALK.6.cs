@@ -798,7 +798,7 @@ namespace QUADATIX
                 else
                 {
                     double d = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[3].Value);
-                    formatted = String.Format("{0:0.0}", d);//累积长度
+                    String formatted = String.Format("{0:0.0}", d);//累积长度
                     string ss = formatted.Replace(".", "");
                     int tic = int.Parse(ss);
                     string ticString = tic.ToString("X");

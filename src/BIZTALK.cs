@@ -15,6 +15,13 @@ namespace QUADATIX
 {
     public partial class BIZTALK : Form
     {
+        public BIZTALK()
+        {
+            InitializeComponent();
+            advancedDefault();
+            checkBoxBatterySave.Checked = true;
+        }
+
         private void pictureBoxLoad_Click(object sender, EventArgs e)
         {
             filldata();

@@ -1,0 +1,20 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace QUADATIX.Tests
+{
+    // Reaches the form's private controls and handlers as its designer wiring does.
+    static class FormDriver
+    {
+        public static T Get<T>(this BIZTALK form, string name)
+        {
+            return (T)typeof(BIZTALK).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static object Call(this BIZTALK form, string name, params object[] args)
+        {
+            return typeof(BIZTALK).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+    }
+}
