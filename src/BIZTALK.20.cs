@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.IO.Ports;
@@ -32,8 +34,9 @@ namespace QUADATIX
              }
             
         }
-        private async void buttonRead_Click(object sender, System.EventArgs e)
+        private async void readRadio(object sender, System.EventArgs e)
         {
+            readBuffer.Clear();
 
             int alpha = this.serialPort1.BytesToRead;
 
@@ -217,5 +220,62 @@ namespace QUADATIX
 
         }
 
+
+        private readonly List<byte> readBuffer = new List<byte>();
+
+        // Takes the bytes waiting on serialPort1 and shows the records of each complete 'W' reply of the radio.
+        private void DoUpdate(object sender, EventArgs e)
+        {
+            if (!serialPort1.IsOpen || serialPort1.BytesToRead == 0) { return; }
+            byte[] waiting = new byte[serialPort1.BytesToRead];
+            readBuffer.AddRange(waiting.Take(serialPort1.Read(waiting, 0, waiting.Length)));
+            int i = 0;
+            while (i < readBuffer.Count)
+            {
+                if (readBuffer[i] != 0x57) { i++; continue; }
+                if (i + 4 > readBuffer.Count || i + 4 + readBuffer[i + 3] > readBuffer.Count) { break; }
+                int address = readBuffer[i + 1] * 256 + readBuffer[i + 2];
+                for (int k = 0; k + 16 <= readBuffer[i + 3]; k += 16)
+                {
+                    showRecord(address + k, readBuffer.GetRange(i + 4 + k, 16).ToArray());
+                }
+                i += 4 + readBuffer[i + 3];
+            }
+            readBuffer.RemoveRange(0, i);
+        }
+
+        // One 16-byte record of the radio's memory: a channel (0x10 * n), the voice prompt or the options.
+        private void showRecord(int address, byte[] r)
+        {
+            int row = address / 16 - 1;
+            if (row >= 0 && row < 16)
+            {
+                string frequency = "";
+                if (r[0] != 0xFF || r[1] != 0xFF || r[2] != 0xFF || r[3] != 0xFF)
+                {
+                    frequency = string.Format("{0:X2}{1:X2}{2:X2}{3:X2}", r[3], r[2], r[1], r[0]).Insert(3, ".");
+                }
+                string tone = "";
+                if (r[8] != 0xFF || r[9] != 0xFF)
+                {
+                    tone = shipTypeCodes.FirstOrDefault(code => code.Value[0] == r[8] && code.Value[1] == r[9]).Key
+                        ?? ((r[9] * 256 + r[8]) / 10.0).ToString("0.0");
+                }
+                dataGridView1[1, row].Value = frequency;
+                dataGridView1[2, row].Value = frequency;
+                dataGridView1[3, row].Value = tone;
+                dataGridView1[4, row].Value = tone;
+            }
+            else if (address == 0x120)
+            {
+                comboBoxVoiceAnnounciation.Text = r[15] == 0x02 ? "On" : "Off";
+            }
+            else if (address == 0x130)
+            {
+                comboBoxTimeOutTime.Text = r[0] == 0 ? "Off" : (r[0] * 15).ToString();
+                comboBoxSquelchLevel.Text = r[4] == 0 ? "off" : r[4].ToString();
+                checkBoxBatterySave.Checked = r[5] == 1;
+            }
+        }
     }
 }

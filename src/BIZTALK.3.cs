@@ -396,7 +396,7 @@ namespace QUADATIX
             }
             
         }
-        private async void timerWrite_Tick(object sender, EventArgs e)
+        private async void timerWriteSendFs_Tick(object sender, EventArgs e)
         {
             if(progressBarWriteComport.Value < 100)
             {

@@ -952,6 +952,8 @@ namespace QUADATIX
             this.SetButton(this.pictureBoxRead, this.labelRead, "Read", 300, 150);
             this.SetButton(this.pictureBoxCreate, this.labelCreate, "Create", 300, 250);
             this.SetButton(this.pictureBoxLoad, this.labelLoad, "Load", 300, 350);
+            this.pictureBoxRead.Click += new System.EventHandler(this.pictureBoxRead_Click);
+            this.labelRead.Click += new System.EventHandler(this.pictureBoxRead_Click);
             this.pictureBoxRead.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxRead_MouseDown);
             this.pictureBoxRead.MouseLeave += new System.EventHandler(this.pictureBoxRead_MouseLeave);
             this.labelRead.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labelRead_MouseDown);
@@ -1007,6 +1009,7 @@ namespace QUADATIX
             this.comboBoxReadComPort.Location = new System.Drawing.Point(40, 80);
             this.comboBoxReadComPort.Size = new System.Drawing.Size(200, 24);
             this.comboBoxReadComPort.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboBoxReadComPort_MouseDown);
+            this.comboBoxReadComPort.SelectedIndexChanged += new System.EventHandler(this.comboBoxReadComPort_SelectedIndexChanged);
             this.comboBoxReadComPort.TextChanged += new System.EventHandler(this.comboBoxReadComPort_TextChanged);
             this.buttonRead.Location = new System.Drawing.Point(260, 80);
             this.buttonRead.Text = "Read";
@@ -1261,7 +1264,7 @@ namespace QUADATIX
             //
             // components
             //
-            this.timerRead.Interval = 400;
+            this.timerRead.Interval = 460;
             this.timerRead.Tick += new System.EventHandler(this.timerRead_Tick);
             this.timerWrite.Interval = 530;
             this.timerWrite.Tick += new System.EventHandler(this.timerWrite_Tick);

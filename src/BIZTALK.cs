@@ -288,6 +288,13 @@ namespace QUADATIX
             toolTipLoad.SetToolTip(labelLoad, "Open a previously saved file to load to your radio.");
         }
 
+        private void pictureBoxRead_Click(object sender, EventArgs e)
+        {
+            panelReadRadioInst.Visible = true;
+            panelSources.Visible = false;
+            linkLabelURL.BringToFront();
+        }
+
         private void buttonNextReadInst_Click(object sender, EventArgs e)
         {
             panelReadRadioInst.Visible = false;
@@ -357,6 +364,8 @@ namespace QUADATIX
 
         private void timerRead_Tick(object sender, EventArgs e)
         {
+            // Mono never raises SerialPort.DataReceived: while a read runs, hand waiting bytes to its handler.
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0) { serialPort1_DataReceived(serialPort1, null); }
             progressBar1.Increment(1);
             progressBar1.Minimum = 0;
             progressBar1.Maximum = 100;
@@ -431,7 +440,7 @@ namespace QUADATIX
 
             filldata();
             dataGridView1.AutoGenerateColumns = false;
-            spSendData(sender, e);
+            readRadio(sender, e);
         }
 
         async private void spSendData(object sender, EventArgs e)
@@ -664,7 +673,7 @@ namespace QUADATIX
             }
         }
 
-        async private void serialPort1_DataReceived(object sender,
+        async private void serialPort1_DataReceivedConsole(object sender,
                                         System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             try

@@ -2,6 +2,8 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QUADATIX.Tests
 {
     // Reaches the form's private controls and handlers as its designer wiring does.
@@ -12,9 +14,9 @@ namespace QUADATIX.Tests
             return (T)typeof(BIZTALK).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        public static object Call(this BIZTALK form, string name, params object[] args)
+        public static object Call(this object target, string name, params object[] args)
         {
-            return typeof(BIZTALK).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
     }
 }
