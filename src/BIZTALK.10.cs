@@ -146,7 +146,7 @@ namespace QUADATIX
                 else if (dataGridView1[3, 6].Value.ToString() == "174") { txbuf[12] = 0x7C; txbuf[13] = 0x28; txbuf[14] = 0x7C; txbuf[15] = 0x28; }
                 else if (dataGridView1[3, 6].Value.ToString() == "205") { txbuf[12] = 0x85; txbuf[13] = 0x28; txbuf[14] = 0x85; txbuf[15] = 0x28; }
                 else if (dataGridView1[3, 6].Value.ToString() == "223") { txbuf[12] = 0x93; txbuf[13] = 0x28; txbuf[14] = 0x93; txbuf[15] = 0x28; }
-                else if (dataGridView1[3, 6].Value.ToString() == "226") { txbuf[12] = 0x26; txbuf[13] = 0x28; txbuf[14] = 0x26; txbuf[15] = 0x28; }
+                else if (dataGridView1[3, 6].Value.ToString() == "226") { txbuf[12] = 0x96; txbuf[13] = 0x28; txbuf[14] = 0x96; txbuf[15] = 0x28; }
                 else if (dataGridView1[3, 6].Value.ToString() == "243") { txbuf[12] = 0xA3; txbuf[13] = 0x28; txbuf[14] = 0xA3; txbuf[15] = 0x28; }
                 else if (dataGridView1[3, 6].Value.ToString() == "244") { txbuf[12] = 0xA4; txbuf[13] = 0x28; txbuf[14] = 0xA4; txbuf[15] = 0x28; }
                 else if (dataGridView1[3, 6].Value.ToString() == "245") { txbuf[12] = 0xA5; txbuf[13] = 0x28; txbuf[14] = 0xA5; txbuf[15] = 0x28; }

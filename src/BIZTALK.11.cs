@@ -40,7 +40,7 @@ namespace QUADATIX
             { "174", new byte[] { 124, 40 } },
             { "205", new byte[] { 133, 40 } },
             { "223", new byte[] { 147, 40 } },
-            { "226", new byte[] { 38, 40 } },
+            { "226", new byte[] { 150, 40 } },
             { "243", new byte[] { 163, 40 } },
             { "244", new byte[] { 164, 40 } },
             { "245", new byte[] { 165, 40 } },

@@ -144,7 +144,7 @@ namespace QUADATIX
                 { byteData[12] = 0x93; byteData[13] = 0x28; byteData[14] = 0x93; byteData[15] = 0x28; }
 
                 else if (dataGridView1[3, 10].Value.ToString() == "226")
-                { byteData[12] = 0x26; byteData[13] = 0x28; byteData[14] = 0x26; byteData[15] = 0x28; }
+                { byteData[12] = 0x96; byteData[13] = 0x28; byteData[14] = 0x96; byteData[15] = 0x28; }
 
                 else if (dataGridView1[3, 10].Value.ToString() == "243")
                 { byteData[12] = 0xa3; byteData[13] = 0x28; byteData[14] = 0xa3; byteData[15] = 0x28; }

@@ -100,7 +100,7 @@ namespace QUADATIX
                 else if (dataGridView1[3, 12].Value.ToString() == "174") { buffer[12] = 0x7C; buffer[13] = 0x28; buffer[14] = 0x7C; buffer[15] = 0x28; }
                 else if (dataGridView1[3, 12].Value.ToString() == "205") { buffer[12] = 0x85; buffer[13] = 0x28; buffer[14] = 0x85; buffer[15] = 0x28; }
                 else if (dataGridView1[3, 12].Value.ToString() == "223") { buffer[12] = 0x93; buffer[13] = 0x28; buffer[14] = 0x93; buffer[15] = 0x28; }
-                else if (dataGridView1[3, 12].Value.ToString() == "226") { buffer[12] = 0x26; buffer[13] = 0x28; buffer[14] = 0x26; buffer[15] = 0x28; }
+                else if (dataGridView1[3, 12].Value.ToString() == "226") { buffer[12] = 0x96; buffer[13] = 0x28; buffer[14] = 0x96; buffer[15] = 0x28; }
                 else if (dataGridView1[3, 12].Value.ToString() == "243") { buffer[12] = 0xA3; buffer[13] = 0x28; buffer[14] = 0xA3; buffer[15] = 0x28; }
                 else if (dataGridView1[3, 12].Value.ToString() == "244") { buffer[12] = 0xA4; buffer[13] = 0x28; buffer[14] = 0xA4; buffer[15] = 0x28; }
                 else if (dataGridView1[3, 12].Value.ToString() == "245") { buffer[12] = 0xA5; buffer[13] = 0x28; buffer[14] = 0xA5; buffer[15] = 0x28; }

@@ -7,7 +7,7 @@ namespace QUADATIX
 {
     public partial class BIZTALK : Form
     {
-        private async void buttonWriteComportWrite_Click(object sender, EventArgs e)
+        private async void writeRadio(object sender, EventArgs e)
         {
             int bytesBefore = serialPort1.BytesToRead;
             connect(sender, e);

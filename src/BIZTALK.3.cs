@@ -171,7 +171,7 @@ namespace QUADATIX
             
             try
             {
-                if (dataGridView1.CurrentCell.Value.ToString() == "Clear") { dataGridView1.CurrentCell.Value = " "; }
+                if (dataGridView1.CurrentCell.Value.ToString() == "Clear") { dataGridView1.CurrentCell.Value = ""; }
             }
             catch { }               
             dataGridView1_MouseDown(dataGridView1, null);
@@ -201,7 +201,7 @@ namespace QUADATIX
             dataGridView1.CurrentCell.Value = dataGridViewCTCSS[e.ColumnIndex, e.RowIndex].Value;
             try 
             {
-                if (dataGridView1.CurrentCell.Value.ToString() == "Clear" | dataGridView1.CurrentCell.Value.ToString() == "CTCSS" | dataGridView1.CurrentCell.Value.ToString() == "DCS") { dataGridView1.CurrentCell.Value = " "; }
+                if (dataGridView1.CurrentCell.Value.ToString() == "Clear" | dataGridView1.CurrentCell.Value.ToString() == "CTCSS" | dataGridView1.CurrentCell.Value.ToString() == "DCS") { dataGridView1.CurrentCell.Value = ""; }
             }
             catch { }
 
@@ -437,7 +437,7 @@ namespace QUADATIX
                 buttonWriteComportBack.Enabled = false;
                 buttonWriteComportWrite.Enabled = false;
                 comboBoxWriteComport.Enabled = false;
-                spWriteSendData(sender, e);
+                writeRadio(sender, e);
                 timerWrite.Start();
             }
             catch (Exception exc)

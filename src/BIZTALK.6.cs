@@ -286,9 +286,9 @@ namespace QUADATIX
                 }
                 else if (dataGridView1[3, 2].Value.ToString() == "226")
                 {
-                    temp[12] = 0x26;
+                    temp[12] = 0x96;
                     temp[13] = 0x28;
-                    temp[14] = 0x26;
+                    temp[14] = 0x96;
                     temp[15] = 0x28;
                 }
                 else if (dataGridView1[3, 2].Value.ToString() == "243")

@@ -294,9 +294,9 @@ namespace QUADATIX
                 }
                 else if (dataGridView1[3, 11].Value.ToString() == "226")
                 {
-                    buffer[12] = 0x26;
+                    buffer[12] = 0x96;
                     buffer[13] = 0x28;
-                    buffer[14] = 0x26;
+                    buffer[14] = 0x96;
                     buffer[15] = 0x28;
                 }
                 else if (dataGridView1[3, 11].Value.ToString() == "243")
@@ -959,6 +959,8 @@ namespace QUADATIX
             this.labelRead.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labelRead_MouseDown);
             this.labelRead.MouseLeave += new System.EventHandler(this.labelRead_MouseLeave);
             this.labelRead.MouseHover += new System.EventHandler(this.labelRead_MouseHover);
+            this.pictureBoxCreate.Click += new System.EventHandler(this.pictureBoxCreate_Click);
+            this.labelCreate.Click += new System.EventHandler(this.pictureBoxCreate_Click);
             this.pictureBoxCreate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxCreate_MouseDown);
             this.pictureBoxCreate.MouseLeave += new System.EventHandler(this.pictureBoxCreate_MouseLeave);
             this.labelCreate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labelCreate_MouseDown);
@@ -1211,6 +1213,7 @@ namespace QUADATIX
             this.comboBoxWriteComport.Location = new System.Drawing.Point(40, 80);
             this.comboBoxWriteComport.Size = new System.Drawing.Size(200, 24);
             this.comboBoxWriteComport.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboBoxWriteComport_MouseDown);
+            this.comboBoxWriteComport.SelectedIndexChanged += new System.EventHandler(this.comboBoxWriteComport_SelectedIndexChanged);
             this.comboBoxWriteComport.TextChanged += new System.EventHandler(this.comboBoxWriteComport_TextChanged);
             this.buttonWriteComportWrite.Location = new System.Drawing.Point(260, 80);
             this.buttonWriteComportWrite.Text = "Write";
@@ -1277,13 +1280,13 @@ namespace QUADATIX
             //
             this.ClientSize = new System.Drawing.Size(820, 640);
             this.Controls.Add(this.panelSources);
-            this.Controls.Add(this.panelReadRadioInst);
-            this.Controls.Add(this.panelReadComport);
-            this.Controls.Add(this.panelCreateRadioSettings);
-            this.Controls.Add(this.panelProgram);
-            this.Controls.Add(this.panelWriteInst);
-            this.Controls.Add(this.panelWriteComport);
             this.Controls.Add(this.panelFinal);
+            this.Controls.Add(this.panelWriteComport);
+            this.Controls.Add(this.panelWriteInst);
+            this.Controls.Add(this.panelProgram);
+            this.Controls.Add(this.panelReadComport);
+            this.Controls.Add(this.panelReadRadioInst);
+            this.Controls.Add(this.panelCreateRadioSettings);
             this.Controls.Add(this.linkLabelURL);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

@@ -295,6 +295,16 @@ namespace QUADATIX
             linkLabelURL.BringToFront();
         }
 
+        private void pictureBoxCreate_Click(object sender, EventArgs e)
+        {
+            dataGridView1.DataSource = null;
+            dataGridView1.Rows.Clear();
+            filldata();
+            panelCreateRadioSettings.Visible = true;
+            panelSources.Visible = false;
+            linkLabelURL.BringToFront();
+        }
+
         private void buttonNextReadInst_Click(object sender, EventArgs e)
         {
             panelReadRadioInst.Visible = false;

@@ -291,9 +291,9 @@ namespace QUADATIX
                 }
                 else if (dataGridView1[3, 5].Value.ToString() == "226")
                 {
-                    TxBuffer[12] = 0x26;
+                    TxBuffer[12] = 0x96;
                     TxBuffer[13] = 0x28;
-                    TxBuffer[14] = 0x26;
+                    TxBuffer[14] = 0x96;
                     TxBuffer[15] = 0x28;
                 }
                 else if (dataGridView1[3, 5].Value.ToString() == "243")

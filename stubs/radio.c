@@ -22,10 +22,13 @@ static unsigned char memory[MEMORY];
 static const char *image;
 static const char *link_name = "/dev/ttyUSB90";
 
+/* Written whole and renamed into place, so a reader never sees half an image. */
 static void save(void)
 {
-    FILE *f = fopen(image, "wb");
-    if (f) { fwrite(memory, 1, MEMORY, f); fclose(f); }
+    char part[4096];
+    snprintf(part, sizeof part, "%s.part", image);
+    FILE *f = fopen(part, "wb");
+    if (f) { fwrite(memory, 1, MEMORY, f); fclose(f); rename(part, image); }
 }
 
 static void load(void)

@@ -18,7 +18,7 @@ namespace QUADATIX.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer(box.Text));
+                    var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer(box.Text));
                     if (button == null) { continue; }
                     Captions.Add(box.Text);
                     button.PerformClick();
