@@ -260,6 +260,7 @@ namespace QUADATIX
             columnDS.DataPropertyName = "Channel";
             dataGridView1.ColumnCount = 1;
             dataGridView1.Columns[0].Name = "Channel";
+            dataGridView1.Columns[0].DataPropertyName = columnDS.DataPropertyName;
             dataGridView1.Columns["Channel"].ReadOnly = true;
             dataGridView1.Rows.Add(16);
             dataGridView1[0, 0].Value = "1";

@@ -11,6 +11,12 @@ namespace QUADATIX.Tests
     {
         readonly Timer timer = new Timer { Interval = 100 };
         public readonly List<string> Captions = new List<string>();
+        public string FileName;
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
 
         public Dialogs(Func<string, string> answer)
         {
@@ -18,8 +24,12 @@ namespace QUADATIX.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer(box.Text));
+                    var button = Descendants(box).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer(box.Text));
                     if (button == null) { continue; }
+                    if (FileName != null)
+                    {
+                        Descendants(box).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                    }
                     Captions.Add(box.Text);
                     button.PerformClick();
                 }
