@@ -220,7 +220,6 @@ namespace QUADATIX
 
         }
 
-
         private readonly List<byte> readBuffer = new List<byte>();
 
         // Takes the bytes waiting on serialPort1 and shows the records of each complete 'W' reply of the radio.
