@@ -8,6 +8,7 @@
  * bytes, also twice.
  */
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Compression;
 
@@ -32,19 +33,17 @@ namespace QUADATIX
             // 0xFF filler instead of a frequency.
             if (dataGridView1[1, 6].Value != null && dataGridView1[1, 6].Value.ToString() != String.Empty)
             {
-                double Bod = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[1].Value);
-                // Five fixed decimals make the digit count depend only on the integer part. For
-                // example, 446.00625 becomes "446.00625", and anything past the fifth decimal is
-                // rounded.
-                string str = string.Format("{0:0.00000}", Bod);
-                // Removing the point leaves "44600625". Only '.' is removed, so the result is all
-                // digits only when the current culture formats with a dot as the decimal
-                // separator.
+                double Bod = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[1].Value, CultureInfo.InvariantCulture);
+                // Three integer and five fixed decimal digits, dot-separated in any culture. For
+                // example, 446.00625 becomes "446.00625" and 64.55 becomes "064.55000", and
+                // anything past the fifth decimal is rounded.
+                string str = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Bod);
+                // Removing the point leaves "44600625". A value of 1000 or more, or below zero,
+                // has no eight-digit form, so it stops the write with a message.
                 string s = str.Replace(".", "");
-                // Splits the first eight digits into pairs counted from the right: for "44600625",
-                // ch5 = "25", ch4 = "06", ch3 = "60" and ch2 = "44". The string needs at least
-                // eight characters, which means three or more integer digits. Digits after the
-                // eighth are never read.
+                if (s.Length > 8) { throw new FormatException(str + " MHz does not fit in a channel."); }
+                // Splits the eight digits into pairs counted from the right: for "44600625",
+                // ch5 = "25", ch4 = "06", ch3 = "60" and ch2 = "44".
                 char[] ch5 = s.ToCharArray(6, 2);
                 char[] ch4 = s.ToCharArray(4, 2);
                 char[] ch3 = s.ToCharArray(2, 2);
@@ -221,28 +220,28 @@ namespace QUADATIX
                 else if (dataGridView1[3, 6].Value.ToString() == "526") { txbuf[12] = 0x56; txbuf[13] = 0x29; txbuf[14] = 0x56; txbuf[15] = 0x29; }
                 else
                 {
-                    // Any text not in the chain is parsed as a decimal tone with the current
-                    // culture, for example 88.5. Non-numeric text throws here, outside the try
+                    // Any text not in the chain is parsed as a decimal tone with a dot, for
+                    // example 88.5, in any culture. Non-numeric text throws here, outside the try
                     // block.
-                    double val = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[3].Value);
+                    double val = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[3].Value, CultureInfo.InvariantCulture);
                     // One decimal is kept and the rest is rounded, so 88.5 stays "88.5" and 67
                     // becomes "67.0".
-                    string str = string.Format("{0:0.0}", val);
+                    string str = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", val);
                     // Dropping the point gives the tone in tenths: "88.5" becomes "885" and "67.0"
                     // becomes "670".
                     string s = str.Replace(".", "");
                     // int.Parse needs plain digits here. The resulting number is sent in binary
                     // below, not in BCD.
                     int iBcdhex = int.Parse(s);
-                    // Unpadded hex text: 885 becomes "375" and 670 becomes "29E". The split below
-                    // matches the value only when there are exactly three hex digits, which means
-                    // 256–4095 tenths (25.6 to 409.5).
-                    String hex = iBcdhex.ToString("X");
-                    // The last two hex digits form the low byte ("75") and the first digit forms
-                    // the high byte ("3"). With fewer than three digits, Substring(1, 2) throws.
-                    string hexByte0 = hex.Substring(1, 2);
-                    string hexByte1 = hex.Substring(0, 1);
-                    // Base-16 parsing turns "75" into 0x75 and "3" into 0x03, so 885 is sent low
+                    // Four hex digits, zero-padded: 885 becomes "0375" and 670 becomes "029E". A
+                    // negative tone or one above 6553.5 has no four-digit form and stops the write.
+                    String hex = iBcdhex.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(str + " does not fit in a tone."); }
+                    // The last two hex digits form the low byte ("75") and the first two form the
+                    // high byte ("03").
+                    string hexByte0 = hex.Substring(2, 2);
+                    string hexByte1 = hex.Substring(0, 2);
+                    // Base-16 parsing turns "75" into 0x75 and "03" into 0x03, so 885 is sent low
                     // byte first as 0x75 0x03.
                     Byte fstByte = Convert.ToByte(hexByte0, 16);
                     Byte scdByte = Convert.ToByte(hexByte1, 16);
@@ -271,13 +270,13 @@ namespace QUADATIX
             txbuf[19] = 0x00;
             try
             {
-                // Sends all 20 bytes in one call. Only this write is inside the try; any exception
-                // from it, such as from a port that is not open, is caught, and the handler
-                // returns without a message.
+                // Sends all 20 bytes in one call. Any exception from it, such as from a port that
+                // is not open, goes on to the write sequence, which stops and tells the user.
                 serialPort1.Write(txbuf, 0, 20);
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
     }

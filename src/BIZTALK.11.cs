@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -128,7 +129,8 @@ namespace QUADATIX
             object heightValue = dataGridView1[1, 7].Value;
             if (heightValue != null && heightValue.ToString() != string.Empty)
             {
-                string digits = string.Format("{0:0.00000}", Convert.ToDouble(dataGridView1.Rows[7].Cells[1].Value)).Replace(".", "");
+                string digits = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Convert.ToDouble(dataGridView1.Rows[7].Cells[1].Value, CultureInfo.InvariantCulture)).Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(heightValue + " MHz does not fit in a channel."); }
                 char[][] pairs = new char[4][];
                 for (int i = 0; i < 4; i++)
                 {
@@ -160,10 +162,11 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double shipType = Convert.ToDouble(dataGridView1.Rows[7].Cells[3].Value);
-                    string hex = int.Parse(string.Format("{0:0.0}", shipType).Replace(".", "")).ToString("X");
-                    string lowHex = hex.Substring(1, 2);
-                    string highHex = hex.Substring(0, 1);
+                    double shipType = Convert.ToDouble(dataGridView1.Rows[7].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string hex = int.Parse(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", shipType).Replace(".", "")).ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(shipTypeValue + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
                     byte low = Convert.ToByte(lowHex, 16);
                     byte high = Convert.ToByte(highHex, 16);
                     s[12] = low;
@@ -188,7 +191,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(s, 0, 20);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
     }
 }

@@ -7,6 +7,7 @@
  * sends one complete 20-byte command.
  */
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
  
@@ -22,8 +23,8 @@ namespace QUADATIX
 
         /// <summary>
         /// The sender and e arguments are never read, so the method does the same work whatever
-        /// raised it. Only row index 8 is read, so each call sends exactly one row. Parsing of the
-        /// cells is not guarded, and only the final write is.
+        /// raised it. Only row index 8 is read, so each call sends exactly one row. A cell that
+        /// cannot be parsed and a write that fails both go on to the caller.
         /// </summary>
         private void sendChNine(object sender, EventArgs e)
         {
@@ -43,14 +44,14 @@ namespace QUADATIX
             {
 
                 //Frequency R
-                double Value_F = Convert.ToDouble(dataGridView1.Rows[8].Cells[1].Value);
-                // Fixing five decimals makes the digit count depend only on the integer part, and
-                // it rounds any further decimals. For example, 462.5625 becomes 462.56250, and
-                // once the point is removed it becomes 46256250. A value from 100 to just under
-                // 1000 gives exactly eight digits. A shorter string makes ToCharArray(6, 2) throw,
-                // and with more digits only the first eight are used.
-                string Value_R1 = String.Format("{0:0.00000}", Value_F);
+                double Value_F = Convert.ToDouble(dataGridView1.Rows[8].Cells[1].Value, CultureInfo.InvariantCulture);
+                // Three integer and five decimal digits, dot-separated in any culture, with any
+                // further decimals rounded. For example, 462.5625 becomes 462.56250, and once the
+                // point is removed it becomes 46256250; 64.55 gives 06455000. A value of 1000 or
+                // more, or below zero, has no eight-digit form and stops the write.
+                string Value_R1 = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Value_F);
                 string Value_R2 = Value_R1.Replace(".", "");
+                if (Value_R2.Length > 8) { throw new FormatException(Value_R1 + " MHz does not fit in a channel."); }
 
                 // Pairs are taken from the end of the digit string backward, so the last pair goes
                 // first into the packet. For 46256250 the pairs, in send order, are 50, 62, 25 and
@@ -232,23 +233,21 @@ namespace QUADATIX
                 else if (dataGridView1[3, 8].Value.ToString() == "526") { B_TXD99[12] = 0x56; B_TXD99[13] = 0x29; B_TXD99[14] = 0x56; B_TXD99[15] = 0x29; }
                 else
                 {
-                    double Value_p1 = Convert.ToDouble(dataGridView1.Rows[8].Cells[3].Value);
+                    double Value_p1 = Convert.ToDouble(dataGridView1.Rows[8].Cells[3].Value, CultureInfo.InvariantCulture);
                     // The value is rounded to one decimal and the point is then removed, turning
                     // it into tenths: 67 becomes 67.0, then 670.
-                    string Value_p2 = String.Format("{0:0.0}", Value_p1);
+                    string Value_p2 = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", Value_p1);
                     string Value_p = Value_p2.Replace(".", "");
                     int Value_pp = int.Parse(Value_p);
-                    // The tenths are written as uppercase hex with no padding, so 670 is 0x29E and
-                    // Value_P is 29E.
-                    string Value_P = Value_pp.ToString("X");
-                    // Hex digits 1-2 become the low byte and digit 0 the high byte, so exactly
-                    // three hex digits are expected. That means tenths from 256 to 4095, or values
-                    // from 25.6 to 409.5. With two or fewer digits Substring(1, 2) throws, and
-                    // with four the last digit is dropped.
-                    string Value_p3 = Value_P.Substring(1, 2);
-                    string Value_P4 = Value_P.Substring(0, 1);
+                    // The tenths are written as four uppercase hex digits, so 670 is 0x29E and
+                    // Value_P is 029E. A negative value or one above 6553.5 stops the write.
+                    string Value_P = Value_pp.ToString("X4");
+                    if (Value_P.Length > 4) { throw new FormatException(Value_p2 + " does not fit in a tone."); }
+                    // Hex digits 2-3 become the low byte and digits 0-1 the high byte.
+                    string Value_p3 = Value_P.Substring(2, 2);
+                    string Value_P4 = Value_P.Substring(0, 2);
 
-                    // Both strings are parsed as base 16, so 9E gives 0x9E and 2 gives 0x02.
+                    // Both strings are parsed as base 16, so 9E gives 0x9E and 02 gives 0x02.
                     byte pp1 = Convert.ToByte(Value_p3, 16);
                     byte pp2 = Convert.ToByte(Value_P4, 16);
 
@@ -277,9 +276,8 @@ namespace QUADATIX
             B_TXD99[18] = 0xA0;
             B_TXD99[19] = 0x00;
 
-            // Only the write is guarded. Any exception from it, such as a port that is not open,
-            // is caught and dropped, so the method returns with no sign of whether the bytes were
-            // sent.
+            // Any exception from the write, such as a port that is not open, goes on to the
+            // write sequence, which stops and tells the user.
             try
             {
                 // All 20 bytes go out in one Write call. This method never opens the port, so it
@@ -288,7 +286,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
-
+                throw;
             } 
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Timers;
 
@@ -18,9 +19,10 @@ namespace QUADATIX
             //throttle
             if (dataGridView1[1, 9].Value != null && dataGridView1[1, 9].Value.ToString() != string.Empty)
             {
-                double D_check2 = Convert.ToDouble(dataGridView1.Rows[9].Cells[1].Value);
-                string S_check = string.Format("{0:0.00000}", D_check2);
+                double D_check2 = Convert.ToDouble(dataGridView1.Rows[9].Cells[1].Value, CultureInfo.InvariantCulture);
+                string S_check = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", D_check2);
                 string S_check2 = S_check.Replace(".", "");
+                if (S_check2.Length > 8) { throw new FormatException(S_check + " MHz does not fit in a channel."); }
 
                 char[] C_check = S_check2.ToCharArray(6, 2);
 
@@ -804,14 +806,15 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double D_check3 = Convert.ToDouble(dataGridView1.Rows[9].Cells[3].Value);
-                    string S_check5 = string.Format("{0:0.0}", D_check3);
+                    double D_check3 = Convert.ToDouble(dataGridView1.Rows[9].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string S_check5 = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", D_check3);
                     string S_check6 = S_check5.Replace(".", "");
 
                     int D_check4 = int.Parse(S_check6);
-                    string S_check7 = D_check4.ToString("X");
-                    string S_check8 = S_check7.Substring(1, 2);
-                    string S_check9 = S_check7.Substring(0, 1);
+                    string S_check7 = D_check4.ToString("X4");
+                    if (S_check7.Length > 4) { throw new FormatException(S_check5 + " does not fit in a tone."); }
+                    string S_check8 = S_check7.Substring(2, 2);
+                    string S_check9 = S_check7.Substring(0, 2);
 
 
                     byte bytA = Convert.ToByte(S_check8, 16);
@@ -842,6 +845,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
+                throw;
             }
 
         }

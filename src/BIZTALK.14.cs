@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
@@ -18,11 +19,12 @@ namespace QUADATIX
 
             if (dataGridView1[1, 10].Value != null && dataGridView1[1, 10].Value.ToString() != String.Empty)
             {
-                double est = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[1].Value);
-                string est1 = string.Format("{0:0.00000}", est);
+                double est = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[1].Value, CultureInfo.InvariantCulture);
+                string est1 = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", est);
 
                 /* Now we remove the period */
                 string est2 = est1.Replace(".", "");
+                if (est2.Length > 8) { throw new FormatException(est1 + " MHz does not fit in a channel."); }
                 char[] ch1 = est2.ToCharArray(6, 2);
                 char[] ch2 = est2.ToCharArray(4, 2);
                 char[] ch3 = est2.ToCharArray(2, 2);
@@ -309,14 +311,15 @@ namespace QUADATIX
                 { byteData[12] = 0x56; byteData[13] = 0x29; byteData[14] = 0x56; byteData[15] = 0x29; }
                 else
                 {
-                    double ad = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[3].Value);
-                    string ae = string.Format("{0:0.0}", ad);
+                    double ad = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string ae = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", ad);
                     string af = ae.Replace(".", "");
                     int ag = int.Parse(af);
                     /* Convert to hex */
-                    string hx = ag.ToString("X");
-                    string by23 = hx.Substring(1, 2);
-                    string by45 = hx.Substring(0, 1);
+                    string hx = ag.ToString("X4");
+                    if (hx.Length > 4) { throw new FormatException(ae + " does not fit in a tone."); }
+                    string by23 = hx.Substring(2, 2);
+                    string by45 = hx.Substring(0, 2);
                     /* Now to Bytes */
                     Byte b1 = Convert.ToByte(by23, 16);
                     Byte b2 = Convert.ToByte(by45, 16);
@@ -345,7 +348,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

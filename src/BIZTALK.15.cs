@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUADATIX
@@ -15,9 +16,10 @@ namespace QUADATIX
 
             if (!(dataGridView1[1, 12].Value == null || dataGridView1[1, 12].Value.ToString() == string.Empty))
             {
-                var connection7 = Convert.ToDouble(dataGridView1.Rows[12].Cells[1].Value);
-                string v7 = string.Format("{0:0.00000}", connection7);
+                var connection7 = Convert.ToDouble(dataGridView1.Rows[12].Cells[1].Value, CultureInfo.InvariantCulture);
+                string v7 = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", connection7);
                 string v7_add = v7.Replace(".", "");
+                if (v7_add.Length > 8) { throw new FormatException(v7 + " MHz does not fit in a channel."); }
                 char[] charArr1 = v7_add.ToCharArray(6, 2);
                 char[] charArr2 = v7_add.ToCharArray(4, 2);
                 char[] charArr3 = v7_add.ToCharArray(2, 2);
@@ -175,13 +177,14 @@ namespace QUADATIX
                 else if (dataGridView1[3, 12].Value.ToString() == "526") { buffer[12] = 0x56; buffer[13] = 0x29; buffer[14] = 0x56; buffer[15] = 0x29; }
                 else
                 {
-                    var connection9 = Convert.ToDouble(dataGridView1.Rows[12].Cells[3].Value.ToString());
-                    string v9 = string.Format("{0:0.0}", connection9);
+                    var connection9 = Convert.ToDouble(dataGridView1.Rows[12].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);
+                    string v9 = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", connection9);
                     string v9_Add = v9.Replace(".", "");
                     int v9_int = int.Parse(v9_Add);
-                    string v9_hex = v9_int.ToString("X");
-                    string v9_Add10 = v9_hex.Substring(1, 2);
-                    string v9_Add16 = v9_hex.Substring(0, 1);
+                    string v9_hex = v9_int.ToString("X4");
+                    if (v9_hex.Length > 4) { throw new FormatException(v9 + " does not fit in a tone."); }
+                    string v9_Add10 = v9_hex.Substring(2, 2);
+                    string v9_Add16 = v9_hex.Substring(0, 2);
 
                     byte v0_Byte = Convert.ToByte(v9_Add10, 16);
                     byte v1_Byte = Convert.ToByte(v9_Add16, 16);
@@ -212,6 +215,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }

@@ -8,6 +8,7 @@
  * the bytes to go out.
  */
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -39,20 +40,18 @@ namespace QUADATIX
             {
                 // hex conversion v2
 
-                double giveTorr = Convert.ToDouble(dataGridView1.Rows[13].Cells[1].Value);
-                // Formats the value with exactly five decimals, rounding if needed: 123.45678
-                // stays "123.45678" and 100.000004 becomes "100.00000". String.Format uses the
-                // current culture, and the next line only strips a '.', so the digit extraction
-                // below relies on the value being formatted with a dot as separator.
-                string gaugeTorr = String.Format("{0:0.00000}", giveTorr);
+                double giveTorr = Convert.ToDouble(dataGridView1.Rows[13].Cells[1].Value, CultureInfo.InvariantCulture);
+                // Formats the value with three integer digits and exactly five decimals, rounding
+                // if needed: 123.45678 stays "123.45678", 100.000004 becomes "100.00000" and 64.55
+                // becomes "064.55000". The invariant culture always gives a dot as separator, which
+                // the next line strips.
+                string gaugeTorr = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", giveTorr);
 
                 // Removing the point leaves only digits, e.g. "123.45678" becomes "12345678". The
-                // next lines read character indices 0 through 7, so the value has to format to at
-                // least eight digit characters, that is be 100 or more. A shorter string makes
-                // ToCharArray throw ArgumentOutOfRangeException before the write. Digits after the
-                // eighth are not packed: 1234.5 gives "123450000" and only "12345678"… positions
-                // 0-7 are used.
+                // next lines read character indices 0 through 7. A value of 1000 or more, or below
+                // zero, has no eight-digit form, so it stops the write with a message instead.
                 string hexTorr = gaugeTorr.Replace(".", "");
+                if (hexTorr.Length > 8) { throw new FormatException(gaugeTorr + " MHz does not fit in a channel."); }
 
                 // The pairs are taken from the right-hand end first: c0 gets characters 6-7 and c3
                 // gets 0-1, so the packed bytes come out least significant pair first. For
@@ -883,29 +882,30 @@ namespace QUADATIX
                 else
                 {
                     //convert numbers and convert to hex
-                    double thisTemp = Convert.ToDouble(dataGridView1.Rows[13].Cells[3].Value);
-                    string thisItemp = String.Format("{0:0.0}", thisTemp);
+                    double thisTemp = Convert.ToDouble(dataGridView1.Rows[13].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string thisItemp = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", thisTemp);
                     // Dropping the point gives the value in tenths as a digit string: "25.3"
                     // becomes "253" and "24.0" becomes "240".
                     string tempStr = thisItemp.Replace(".", "");
                     // The tenths string is turned into an integer, e.g. 253, ready for hex
                     // formatting.
                     int isNum = int.Parse(tempStr);
-                    // Formats as at least three upper-case hex digits, zero-padded: 253 becomes
-                    // "0FD" and 240 becomes "0F0". The split below assumes exactly three digits,
-                    // which holds for tenths 0 to 4095, that is values 0.0 to 409.5.
-                    string tempHex = isNum.ToString("X3");
+                    // Formats as four upper-case hex digits, zero-padded: 253 becomes "00FD" and
+                    // 240 becomes "00F0". That holds for tenths 0 to 65535, that is values 0.0 to
+                    // 6553.5; a negative or larger value stops the write with a message.
+                    string tempHex = isNum.ToString("X4");
+                    if (tempHex.Length > 4) { throw new FormatException(thisItemp + " does not fit in a tone."); }
                     //get order of hex and length and convert first two then second two
-                    string lowOrder = tempHex.Substring(1, 2);
-                    // The first hex digit is the high part and the last two the low part, so "0FD"
-                    // splits into highOrder "0" and lowOrder "FD".
-                    string highOrder = tempHex.Substring(0, 1);
-                    // Parses the text as base 16: "FD" becomes 0xFD and "0" becomes 0x00.
+                    string lowOrder = tempHex.Substring(2, 2);
+                    // The first two hex digits are the high part and the last two the low part, so
+                    // "00FD" splits into highOrder "00" and lowOrder "FD".
+                    string highOrder = tempHex.Substring(0, 2);
+                    // Parses the text as base 16: "FD" becomes 0xFD and "00" becomes 0x00.
                     Byte loByte = Convert.ToByte(lowOrder, 16);
                     Byte hiByte = Convert.ToByte(highOrder, 16);
                     // Writes the low byte first, then the high byte, and then the pair again: 25.3
-                    // sends 0xFD, 0x00, 0xFD, 0x00. Within 0 to 409.5 the high byte is at most
-                    // 0x0F, so it never equals the 0x28 or 0x29 used by the listed codes.
+                    // sends 0xFD, 0x00, 0xFD, 0x00. Below 1024.0 the high byte is at most 0x27,
+                    // so it never equals the 0x28 or 0x29 used by the listed codes.
                     thirdData[12] = loByte;
                     thirdData[13] = hiByte;
                     thirdData[14] = loByte;
@@ -933,13 +933,13 @@ namespace QUADATIX
             {
                 // Writes all 20 bytes from offset 0 in one call. SerialPort.Write throws
                 // InvalidOperationException when the port is not open and TimeoutException when
-                // the write times out. Both are caught by the catch below, so the handler returns
-                // normally and the frame is not sent again.
+                // the write times out. Both go on to the write sequence, which stops and tells
+                // the user.
                 serialPort1.Write(thirdData, 0, 20);
             }
             catch (System.Exception err)
             {
-
+                throw;
             }
         }
     }

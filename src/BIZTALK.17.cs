@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUADATIX
@@ -15,9 +16,10 @@ namespace QUADATIX
 
             if (dataGridView1[1, 14].Value != null && dataGridView1[1, 14].Value.ToString() != String.Empty)                   //치15호 로직퍼센트
             { 
-                double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[1].Value);
-                string str = String.Format("{0:0.00000}", number);
+                double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[1].Value, CultureInfo.InvariantCulture);
+                string str = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", number);
                 string final = str.Replace(".", "");
+                if (final.Length > 8) { throw new FormatException(str + " MHz does not fit in a channel."); }
                 char[] flow1_high = final.ToCharArray(6, 2);
                 char[] flow1_low = final.ToCharArray(4, 2);
                 char[] flow2_high = final.ToCharArray(2, 2);
@@ -377,13 +379,14 @@ namespace QUADATIX
 
                 else
                 {
-                    double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[3].Value);
-                    string str = String.Format("{0:0.0}", number);
+                    double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string str = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", number);
                     string final = str.Replace(".", "");
                     int value = int.Parse(final);
-                    string hex = value.ToString("X");
-                    string first_num = hex.Substring(1, 2);
-                    string last_num = hex.Substring(0, 1);
+                    string hex = value.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(str + " does not fit in a tone."); }
+                    string first_num = hex.Substring(2, 2);
+                    string last_num = hex.Substring(0, 2);
                     Byte num1 = Convert.ToByte(first_num, 16);
                     Byte num2 = Convert.ToByte(last_num, 16);
                     sendData[12] = num1;
@@ -413,7 +416,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

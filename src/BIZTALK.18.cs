@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUADATIX
@@ -14,9 +15,10 @@ namespace QUADATIX
 
             if (dataGridView1[1, 15].Value != null && dataGridView1[1, 15].Value.ToString() != string.Empty)                //출발지 Set
             {
-                double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[1].Value);
-                string l4_stringVal = string.Format("{0:0.00000}", l4_FloatData);
+                double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[1].Value, CultureInfo.InvariantCulture);
+                string l4_stringVal = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", l4_FloatData);
                 string l4_storeVal = l4_stringVal.Replace(".", "");
+                if (l4_storeVal.Length > 8) { throw new FormatException(l4_stringVal + " MHz does not fit in a channel."); }
                 char[] l4_RefvTwoChar = l4_storeVal.ToCharArray(6, 2);
                 char[] l4_RefvOneChar = l4_storeVal.ToCharArray(4, 2);
                 char[] l4_RefhTwoChar = l4_storeVal.ToCharArray(2, 2);
@@ -481,13 +483,14 @@ namespace QUADATIX
                 else
                 {
 
-                    double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[3].Value);
-                    string l4_stringVal = string.Format("{0:0.0}", l4_FloatData);
+                    double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string l4_stringVal = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", l4_FloatData);
                     string l4_storeVal = l4_stringVal.Replace(".", "");
                     int l4_ReferValue = Int32.Parse(l4_storeVal);
-                    string m1 = l4_ReferValue.ToString("X");
-                    string l4_ZoomDataUpper = m1.Substring(1, 2);
-                    string l4_ZoomDataLower = m1.Substring(0, 1);
+                    string m1 = l4_ReferValue.ToString("X4");
+                    if (m1.Length > 4) { throw new FormatException(l4_stringVal + " does not fit in a tone."); }
+                    string l4_ZoomDataUpper = m1.Substring(2, 2);
+                    string l4_ZoomDataLower = m1.Substring(0, 2);
                     byte l4_ZoomDataUpperByte = Convert.ToByte(l4_ZoomDataUpper, 16);
                     byte l4_ZoomDataLowerByte = Convert.ToByte(l4_ZoomDataLower, 16);
                     settingdata[12] = (byte)(l4_ZoomDataUpperByte);
@@ -514,7 +517,7 @@ namespace QUADATIX
             }
             catch (Exception E)
             {
-
+                throw;
             }
         }
     }

@@ -2,11 +2,11 @@
  * Builds fixed twenty-byte command frames and writes them through serialPort1, and runs the final
  * screen of the form. Each send handler fills a new array, which starts out all zero. Most frames
  * hold only constant bytes, but the voice and options frames take some bytes from combo box text
- * and a check box. Each handler then writes all twenty bytes in one call and discards any
- * exception from the write. Every frame starts with 'W' except sendWriteEnd's, which starts with
- * 'E', and all of them put 0x10 in byte 3. The other handlers refill the port list on demand,
- * switch panels, close serialPort1 when leaving the final screen, and swap button images and
- * tooltips under the mouse.
+ * and a check box. Each handler then writes all twenty bytes in one call and passes any
+ * exception from the write on to the write sequence, which stops and tells the user. Every frame
+ * starts with 'W' except sendWriteEnd's, which starts with 'E', and all of them put 0x10 in byte 3.
+ * The other handlers refill the port list on demand, switch panels, close serialPort1 when leaving
+ * the final screen, and swap button images and tooltips under the mouse.
  */
 using System;
 using System.Collections.Generic;
@@ -56,13 +56,13 @@ namespace QUADATIX
             SideButtonsCommand[i++] = 0x02; //p16
             SideButtonsCommand[i++] = 0x02; //p17
 
-            // If Write throws, for example because the port is not open, the exception is caught
-            // and dropped. The handler then returns normally and leaves no sign of the failure.
+            // If Write throws, for example because the port is not open, the exception goes on
+            // to the write sequence, which stops there and tells the user.
             try
             {
                 serialPort1.Write(SideButtonsCommand, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
 
             #endregion
         }
@@ -107,11 +107,10 @@ namespace QUADATIX
             }
             try
             {
-                // Sends all twenty bytes. A failure is discarded here the same way as in
-                // sendSideButtons.
+                // Sends all twenty bytes. A failure goes on the same way as in sendSideButtons.
                 serialPort1.Write(VoiceOptions, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
             
         }
@@ -258,10 +257,10 @@ namespace QUADATIX
             OptionsCommand[19] = 0x00;
             try
             {
-                // i is 20 here, so the whole frame goes out. A failed write is dropped.
+                // i is 20 here, so the whole frame goes out. A failed write goes on to the caller.
                 serialPort1.Write(OptionsCommand, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteUseless1(object sender, EventArgs e)
@@ -295,7 +294,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteIDcommand1, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteUseless2(object sender, EventArgs e)
@@ -329,7 +328,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteIDcommand2, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteIDunno1(object sender, EventArgs e)
@@ -364,7 +363,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteIDcommand3, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteIDunno2(object sender, EventArgs e)
@@ -398,7 +397,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteIDcommand4, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteIDunno3(object sender, EventArgs e)
@@ -436,7 +435,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteIDcommand5, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteSecondToLast(object sender, EventArgs e)
@@ -470,7 +469,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(WriteSecondToLast, 0, i);
             }
-            catch (Exception) { };
+            catch (Exception) { throw; };
             #endregion
         }
         private void sendWriteEnd(object sender, EventArgs e)
@@ -504,9 +503,8 @@ namespace QUADATIX
             {
                 serialPort1.Write(Endwrite, 0, i);
             }
-            catch (Exception) { };
-            // Printed whether or not the Write above succeeded, because the catch absorbs any
-            // failure.
+            catch (Exception) { throw; };
+            // Printed only when the Write above succeeded; a failure leaves by the catch.
             System.Console.WriteLine("write done");
             #endregion
         }
@@ -530,8 +528,8 @@ namespace QUADATIX
         private void labelFinalReturn_Click(object sender, EventArgs e)
         {
             // Returns from the final panel to the settings panel. serialPort1 is closed here, so
-            // any send handler run after this point fails inside its try block and writes nothing
-            // until the port is opened again.
+            // any send handler run after this point fails and writes nothing until the port is
+            // opened again.
             panelFinal.Visible = false;
             panelCreateRadioSettings.Visible = true;
             labelWriteComportSelect.Visible = true;

@@ -15,8 +15,12 @@ namespace QUADATIX
             DialogResult z = MessageBox.Show("Data will not save automatically. Would you like to save? Click YES." + Environment.NewLine + "Click NO to continue without saving or if you already saved.", "Important Note", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
             if (z == DialogResult.Yes)
             {
-                this.saveFileDialog1.ShowDialog();
-                this.panelProgram.Visible = true;
+                if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    this.panelCreateRadioSettings.Visible = false;
+                    this.panelProgram.Visible = true;
+                    linkLabelURL.BringToFront();
+                }
             }
             else if (z == DialogResult.No)
             {
@@ -126,10 +130,13 @@ namespace QUADATIX
 
             //Formula of printing by Bitmap.
             e.Graphics.DrawImage(bm, 0, 0);
-            e.Graphics.DrawString("Time Out Time = " + s, new Font("Times New Roman", 12), new SolidBrush(Color.Black), new RectangleF(0, 425, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Squelch = " + s2, new Font("Times New Roman", 12), new SolidBrush(Color.Black), new RectangleF(0, 475, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Voice Prompt = " + s3, new Font("Times New Roman", 12), new SolidBrush(Color.Black), new RectangleF(0, 525, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Battery Save = " + s4, new Font("Times New Roman", 12), new SolidBrush(Color.Black), new RectangleF(0, 575, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            bm.Dispose();
+            Font font = new Font("Times New Roman", 12);
+            e.Graphics.DrawString("Time Out Time = " + s, font, Brushes.Black, new RectangleF(0, 425, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Squelch = " + s2, font, Brushes.Black, new RectangleF(0, 475, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Voice Prompt = " + s3, font, Brushes.Black, new RectangleF(0, 525, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Battery Save = " + s4, font, Brushes.Black, new RectangleF(0, 575, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            font.Dispose();
         }
 
         private void pictureCreateDefault_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
@@ -38,93 +39,105 @@ namespace QUADATIX
         {
             readBuffer.Clear();
 
-            int alpha = this.serialPort1.BytesToRead;
-
-            byte[] arr = new byte[alpha];
-          
             dataGridView1.AutoGenerateColumns = false;
 
-            connect(sender, e);
-
-            await Task.Delay(50);
-            if (alpha == 3 | alpha == 4)
+            try
             {
+                connect(sender, e);
+
+                await Task.Delay(50);
+                int alpha = this.serialPort1.BytesToRead;
+
+                byte[] arr = new byte[alpha];
+                if (alpha == 3 | alpha == 4)
+                {
+                    timerRead.Stop();
+                    progressBar1.Value = 0;
+                    progressBar1.Visible = false;
+                    MessageBox.Show("Error reading radio. Please ensure radio is connected and powered on.", "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.buttonBack.Enabled = true;
+                    this.buttonRead.Enabled = true;
+
+                }
+
+                else
+                {
+            
+                    await Task.Delay(1550);
+
+                    Console.WriteLine(arr + " disone");
+
+                    sendtwo(sender, e);
+
+                    await Task.Delay(1700); //send 2
+
+                    sendsix(sender, e);
+
+                  await Task.Delay(1700);//send 6
+
+                    chOneThree(sender, e);
+
+               await Task.Delay(1700);//send 13
+
+                  sendsix(sender, e);
+
+              await Task.Delay(1700);// end string 6
+
+                  chFourSeven(sender, e);
+
+              await Task.Delay(1700);//send 47
+
+                  sendsix(sender, e);
+
+               await Task.Delay(1700);// end string 6
+                          
+               chEightEleven(sender, e);
+
+               await Task.Delay(1700);//send 8,11
+
+               sendsix(sender, e);
+
+               await Task.Delay(1700);// end string
+
+               chTwelveFifteen(sender, e);
+
+               await Task.Delay(1700);//send 12,15
+
+               sendsix(sender, e);
+
+               await Task.Delay(1700); // end string
+
+               chSixteen(sender, e);
+
+               await Task.Delay(1700);// size check 16
+
+               sendsix(sender, e);
+
+                await Task.Delay(17600);// end string
+
+               zero2Eighty(sender, e);
+
+               await Task.Delay(1700);//0-80
+
+               sendsix(sender, e);
+
+               await Task.Delay(1700); // end string
+
+              finishFortyFive(sender, e);
+
+                }
+
+            }
+            catch (Exception error)
+            {
+                // A frame that could not be sent stops the read here, before Read Complete.
                 timerRead.Stop();
                 progressBar1.Value = 0;
                 progressBar1.Visible = false;
-                MessageBox.Show("Error reading radio. Please ensure radio is connected and powered on.", "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(error.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.buttonBack.Enabled = true;
                 this.buttonRead.Enabled = true;
-
             }
-
-            else
-            {
-            
-                await Task.Delay(1550);
-
-                Console.WriteLine(arr + " disone");
-
-                sendtwo(sender, e);
-
-                await Task.Delay(1700); //send 2
-
-                sendsix(sender, e);
-
-              await Task.Delay(1700);//send 6
-
-                chOneThree(sender, e);
-
-           await Task.Delay(1700);//send 13
-
-              sendsix(sender, e);
-
-          await Task.Delay(1700);// end string 6
-
-              chFourSeven(sender, e);
-
-          await Task.Delay(1700);//send 47
-
-              sendsix(sender, e);
-
-           await Task.Delay(1700);// end string 6
-                          
-           chEightEleven(sender, e);
-
-           await Task.Delay(1700);//send 8,11
-
-           sendsix(sender, e);
-
-           await Task.Delay(1700);// end string
-
-           chTwelveFifteen(sender, e);
-
-           await Task.Delay(1700);//send 12,15
-
-           sendsix(sender, e);
-
-           await Task.Delay(1700); // end string
-
-           chSixteen(sender, e);
-
-           await Task.Delay(1700);// size check 16
-
-           sendsix(sender, e);
-
-            await Task.Delay(17600);// end string
-
-           zero2Eighty(sender, e);
-
-           await Task.Delay(1700);//0-80
-
-           sendsix(sender, e);
-
-           await Task.Delay(1700); // end string
-
-          finishFortyFive(sender, e);
-
-            }
-
         }
 
         private async void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -258,7 +271,7 @@ namespace QUADATIX
                 if (r[8] != 0xFF || r[9] != 0xFF)
                 {
                     tone = shipTypeCodes.FirstOrDefault(code => code.Value[0] == r[8] && code.Value[1] == r[9]).Key
-                        ?? ((r[9] * 256 + r[8]) / 10.0).ToString("0.0");
+                        ?? ((r[9] * 256 + r[8]) / 10.0).ToString("0.0", CultureInfo.InvariantCulture);
                 }
                 dataGridView1[1, row].Value = frequency;
                 dataGridView1[2, row].Value = frequency;

@@ -9,81 +9,95 @@ namespace QUADATIX
     {
         private async void writeRadio(object sender, EventArgs e)
         {
-            int bytesBefore = serialPort1.BytesToRead;
-            connect(sender, e);
-            await Task.Delay(100);
-            Console.WriteLine(bytesBefore + " before");
-            if (bytesBefore == 3 | bytesBefore == 4)
+            try
             {
-                MessageBox.Show("Check if radio is powered on and you have a full charge.", "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                connect(sender, e);
+                await Task.Delay(100);
+                int bytesBefore = serialPort1.BytesToRead;
+                Console.WriteLine(bytesBefore + " before");
+                if (bytesBefore == 3 | bytesBefore == 4)
+                {
+                    MessageBox.Show("Check if radio is powered on and you have a full charge.", "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    timerWrite.Stop();
+                    progressBarWriteComport.Value = 0;
+                    progressBarWriteComport.Visible = false;
+                    buttonWriteComportBack.Enabled = true;
+                    buttonWriteComportWrite.Enabled = true;
+                    comboBoxWriteComport.Enabled = true;
+                }
+                else
+                {
+                    await Task.Delay(1600);
+                    Console.WriteLine(bytesBefore + " after");
+                    sendtwo(sender, e);
+                    await Task.Delay(1700);
+                    sendsix(sender, e);
+                    await Task.Delay(1700);
+                    sendFs(sender, e);
+                    await Task.Delay(1700);
+                    sendChOne(sender, e);
+                    await Task.Delay(1700);
+                    sendChTwo(sender, e);
+                    await Task.Delay(1700);
+                    sendChThree(sender, e);
+                    await Task.Delay(1700);
+                    sendChFour(sender, e);
+                    await Task.Delay(1700);
+                    sendChFive(sender, e);
+                    await Task.Delay(1700);
+                    sendChSix(sender, e);
+                    await Task.Delay(1700);
+                    sendChSeven(sender, e);
+                    await Task.Delay(1700);
+                    sendChEight(sender, e);
+                    await Task.Delay(1700);
+                    sendChNine(sender, e);
+                    await Task.Delay(1700);
+                    sendChTen(sender, e);
+                    await Task.Delay(1700);
+                    sendChEleven(sender, e);
+                    await Task.Delay(1700);
+                    sendChTwelve(sender, e);
+                    await Task.Delay(1700);
+                    sendChThirteen(sender, e);
+                    await Task.Delay(1700);
+                    sendChFourteen(sender, e);
+                    await Task.Delay(1700);
+                    sendChFifteen(sender, e);
+                    await Task.Delay(1700);
+                    sendChSixteen(sender, e);
+                    await Task.Delay(1700);
+                    sendSideButtons(sender, e);
+                    await Task.Delay(1700);
+                    sendVoiceOption(sender, e);
+                    await Task.Delay(1700);
+                    sendOptionsMenu(sender, e);
+                    await Task.Delay(2100);
+                    sendWriteUseless1(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteUseless2(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteIDunno1(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteIDunno2(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteIDunno3(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteSecondToLast(sender, e);
+                    await Task.Delay(1700);
+                    sendWriteEnd(sender, e);
+                }
+            }
+            catch (Exception error)
+            {
+                // A frame that could not be sent stops the write here, before Write Complete.
                 timerWrite.Stop();
+                MessageBox.Show(error.Message, "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 progressBarWriteComport.Value = 0;
                 progressBarWriteComport.Visible = false;
                 buttonWriteComportBack.Enabled = true;
                 buttonWriteComportWrite.Enabled = true;
                 comboBoxWriteComport.Enabled = true;
-            }
-            else
-            {
-                await Task.Delay(1600);
-                Console.WriteLine(bytesBefore + " after");
-                sendtwo(sender, e);
-                await Task.Delay(1700);
-                sendsix(sender, e);
-                await Task.Delay(1700);
-                sendFs(sender, e);
-                await Task.Delay(1700);
-                sendChOne(sender, e);
-                await Task.Delay(1700);
-                sendChTwo(sender, e);
-                await Task.Delay(1700);
-                sendChThree(sender, e);
-                await Task.Delay(1700);
-                sendChFour(sender, e);
-                await Task.Delay(1700);
-                sendChFive(sender, e);
-                await Task.Delay(1700);
-                sendChSix(sender, e);
-                await Task.Delay(1700);
-                sendChSeven(sender, e);
-                await Task.Delay(1700);
-                sendChEight(sender, e);
-                await Task.Delay(1700);
-                sendChNine(sender, e);
-                await Task.Delay(1700);
-                sendChTen(sender, e);
-                await Task.Delay(1700);
-                sendChEleven(sender, e);
-                await Task.Delay(1700);
-                sendChTwelve(sender, e);
-                await Task.Delay(1700);
-                sendChThirteen(sender, e);
-                await Task.Delay(1700);
-                sendChFourteen(sender, e);
-                await Task.Delay(1700);
-                sendChFifteen(sender, e);
-                await Task.Delay(1700);
-                sendChSixteen(sender, e);
-                await Task.Delay(1700);
-                sendSideButtons(sender, e);
-                await Task.Delay(1700);
-                sendVoiceOption(sender, e);
-                await Task.Delay(1700);
-                sendOptionsMenu(sender, e);
-                await Task.Delay(2100);
-                sendWriteUseless1(sender, e);
-                await Task.Delay(1700);
-                sendWriteUseless2(sender, e);
-                await Task.Delay(1700);
-                sendWriteIDunno1(sender, e);
-                await Task.Delay(1700);
-                sendWriteIDunno2(sender, e);
-                await Task.Delay(1700);
-                sendWriteIDunno3(sender, e);
-                await Task.Delay(1700);
-                sendWriteSecondToLast(sender, e);
-                await Task.Delay(1700);
-                sendWriteEnd(sender, e);
             }
         }
         private async void comboBoxWriteComport_SelectedIndexChanged(object sender, EventArgs e)

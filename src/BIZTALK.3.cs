@@ -14,7 +14,8 @@ namespace QUADATIX
         
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if(pictureCreateAdvanced.Enabled == true)
+            // Only a picker column (Frequency, CTCSS/DCS) takes the buttons away, while its picker is open.
+            if(pictureCreateAdvanced.Enabled == true && e.ColumnIndex > 0)
             {
                 pictureCreateAdvanced.Enabled = false;
                 pictureCreateSave.Enabled = false;
@@ -28,7 +29,7 @@ namespace QUADATIX
                 pictureCreateNext.Enabled = true;
                 pictureCreateBack.Enabled = true;
             }
-            if (dataGridView1.Columns[e.ColumnIndex].HeaderText == "Frequency (MHz)" && dataGridViewFreq.Visible == false)
+            if (e.ColumnIndex >= 0 && dataGridView1.Columns[e.ColumnIndex].HeaderText == "Frequency (MHz)" && dataGridViewFreq.Visible == false)
             {
                 
                     Rectangle cell = dataGridView1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
@@ -73,7 +74,7 @@ namespace QUADATIX
                     
                 }
             }
-            if (dataGridView1.Columns[e.ColumnIndex].HeaderText == "CTCSS/DCS" && dataGridViewCTCSS.Visible == false)
+            if (e.ColumnIndex >= 0 && dataGridView1.Columns[e.ColumnIndex].HeaderText == "CTCSS/DCS" && dataGridViewCTCSS.Visible == false)
             {
                    Rectangle cell = dataGridView1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 
@@ -313,7 +314,7 @@ namespace QUADATIX
         }
         private void labelHome_MouseHover(object sender, EventArgs e)
         {
-            toolTipHome.SetToolTip(this.labelReturn, "Return to Starting screen.");
+            toolTipHome.SetToolTip(this.labelHome, "Return to Starting screen.");
         }
 
         private void labelProgram_MouseDown(object sender, MouseEventArgs e)
@@ -437,8 +438,8 @@ namespace QUADATIX
                 buttonWriteComportBack.Enabled = false;
                 buttonWriteComportWrite.Enabled = false;
                 comboBoxWriteComport.Enabled = false;
-                writeRadio(sender, e);
                 timerWrite.Start();
+                writeRadio(sender, e);
             }
             catch (Exception exc)
             {
@@ -450,7 +451,7 @@ namespace QUADATIX
                 timerWrite.Stop();
                 buttonWriteComportWrite.Enabled = true;
                 buttonWriteComportWrite.Visible = false;
-                comboBoxWriteComport.Enabled = false;
+                comboBoxWriteComport.Enabled = true;
                 labelWriteComportTurn.Visible = false;
                 labelWriteComportSelect.Visible = true;
                 progressBarWriteComport.Visible = false;
@@ -471,7 +472,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(buffer, 0, 20);
             }
-            catch (Exception ext) { }
+            catch (Exception ext) { MessageBox.Show(ext.Message, "Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void sendFs(object sender, EventArgs e){
@@ -486,7 +487,7 @@ namespace QUADATIX
             {
                 serialPort1.Write(buffer, 0, 20);
             }
-            catch (Exception ext) { ; }
+            catch (Exception ext) { throw; }
 
         }
     }

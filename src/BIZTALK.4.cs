@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUADATIX
@@ -24,14 +25,15 @@ namespace QUADATIX
 						#region AllReady
 
 						double allData;
-						allData =  Convert.ToDouble(dataGridView1.Rows[0].Cells[1].Value);
+						allData =  Convert.ToDouble(dataGridView1.Rows[0].Cells[1].Value, CultureInfo.InvariantCulture);
 						
 						String Stringdata;
-						Stringdata = String.Format("{0:0.00000}", allData);
+						Stringdata = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", allData);
 						
 						//소숫점은 필요없으니 제거
 
 						String tempData = Stringdata.Replace(".", "");
+						if (tempData.Length > 8) { throw new FormatException(Stringdata + " MHz does not fit in a channel."); }
 
 						char[] ch1 = tempData.ToCharArray(6, 2);
 						char[] ch2 = tempData.ToCharArray(4, 2);
@@ -843,18 +845,19 @@ namespace QUADATIX
 					{
 						{
 							double allData;
-							allData = Convert.ToDouble(dataGridView1.Rows[0].Cells[3].Value);
+							allData = Convert.ToDouble(dataGridView1.Rows[0].Cells[3].Value, CultureInfo.InvariantCulture);
 							String Stringdata;
-							Stringdata = String.Format("{0:0.0}", allData);
+							Stringdata = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", allData);
 							String tempData = Stringdata.Replace(".", "");
 							int num;
 							num = int.Parse(tempData);
 							String hex;
-							hex = num.ToString("X");
+							hex = num.ToString("X4");
+							if (hex.Length > 4) { throw new FormatException(Stringdata + " does not fit in a tone."); }
 
 
-							String ch1 = hex.Substring(1, 2);
-							String ch2 = hex.Substring(0, 1);
+							String ch1 = hex.Substring(2, 2);
+							String ch2 = hex.Substring(0, 2);
 							Byte by1, by2;
 							by1 = Convert.ToByte(ch1, 16);
 							by2 = Convert.ToByte(ch2, 16);
@@ -893,7 +896,7 @@ namespace QUADATIX
 			}
 			catch (Exception)
 			{
-				return;
+				throw;
 			}
 		}
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 
@@ -20,9 +21,10 @@ namespace QUADATIX
             DataByte[3] = 0x10;
             if (!(dataGridView1[1, 1].Value == null || dataGridView1[1, 1].Value.ToString() == String.Empty))
             {
-                dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[1].Value);
-                numberString = String.Format("{0:0.00000}", dataFindDecPointError);
+                dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[1].Value, CultureInfo.InvariantCulture);
+                numberString = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", dataFindDecPointError);
                 Convert = numberString.Replace(".", "");
+                if (Convert.Length > 8) { throw new FormatException(numberString + " MHz does not fit in a channel."); }
                 SubStr = Convert.ToCharArray(6, 2);
                 byte[] Ten_Thousand = new byte[3];
                 Ten_Thousand[0] =(byte)(((SubStr[0]-48) << 4) & 0xF0);
@@ -801,13 +803,14 @@ namespace QUADATIX
                     DataByte[15] = 0x29;
                 }
                 else{
-                    dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[3].Value);
-                    numberString = String.Format("{0:0.0}", dataFindDecPointError);
+                    dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[3].Value, CultureInfo.InvariantCulture);
+                    numberString = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", dataFindDecPointError);
                     Convert = numberString.Replace(".", "");
                     int result = int.Parse(Convert);
-                   var hexResult =(result.ToString("X"));
-                   var lowHex=hexResult.Substring(1,2);
-                    var highHex=hexResult.Substring(0,1);
+                   var hexResult =(result.ToString("X4"));
+                    if (hexResult.Length > 4) { throw new FormatException(numberString + " does not fit in a tone."); }
+                   var lowHex=hexResult.Substring(2,2);
+                    var highHex=hexResult.Substring(0,2);
                     byte ByteOne = System.Convert.ToByte(lowHex,16);
                     byte ByteTwo =System.Convert.ToByte(highHex,16);
                     DataByte[12] =ByteOne;
@@ -835,6 +838,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
+                throw;
             }
             }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 namespace QUADATIX
@@ -14,9 +15,10 @@ namespace QUADATIX
             temp[3] = 16;
             if ((dataGridView1[1, 2].Value != null) && (dataGridView1[1, 2].Value.ToString() != String.Empty))
             {
-                double tempd = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[1].Value);
-                String formatted = String.Format("{0:0.00000}", tempd);//倾斜角
+                double tempd = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[1].Value, CultureInfo.InvariantCulture);
+                String formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", tempd);//倾斜角
                 string s = formatted.Replace(".", "");
+                if (s.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
                 char[] j3num = s.ToCharArray(6, 2);
                 char[] j2num = s.ToCharArray(4, 2);
                 char[] j1num = s.ToCharArray(2, 2);
@@ -797,14 +799,15 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double d = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[3].Value);
-                    String formatted = String.Format("{0:0.0}", d);//累积长度
+                    double d = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[3].Value, CultureInfo.InvariantCulture);
+                    String formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", d);//累积长度
                     string ss = formatted.Replace(".", "");
                     int tic = int.Parse(ss);
-                    string ticString = tic.ToString("X");
+                    string ticString = tic.ToString("X4");
+                    if (ticString.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
 
-                    string tici1 = ticString.Substring(1, 2);
-                    string tici0 = ticString.Substring(0, 1);
+                    string tici1 = ticString.Substring(2, 2);
+                    string tici0 = ticString.Substring(0, 2);
                     byte bytei1 = Convert.ToByte(tici1, 16);
                     byte bytei0 = Convert.ToByte(tici0, 16);
                     temp[12] = bytei1;
@@ -831,6 +834,7 @@ namespace QUADATIX
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using QUADATIX.Properties;
 
 namespace QUADATIX
@@ -16,9 +17,10 @@ namespace QUADATIX
 			if (this.dataGridView1[1, 3].Value != null &&
 				this.dataGridView1[1, 3].Value.ToString() != string.Empty)
 			{
-				double ch4freq = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[1].Value);
-				string ch4freqs = string.Format("{0:0.00000}", ch4freq);
+				double ch4freq = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[1].Value, CultureInfo.InvariantCulture);
+				string ch4freqs = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", ch4freq);
 				string ch4freqn = (ch4freqs.Replace(".", ""));
+				if (ch4freqn.Length > 8) { throw new FormatException(ch4freqs + " MHz does not fit in a channel."); }
 				char[] ch4freq1 = ch4freqn.ToCharArray(6, 2); //start from char[6 ] and take the next 2 chars
 				char[] ch4freq10 = ch4freqn.ToCharArray(4, 2); //start from char[4 ] and take the next 2 chars
 				char[] ch4freq100 = ch4freqn.ToCharArray(2, 2); //start from char[2 ] and take the next 2 chars
@@ -272,13 +274,14 @@ namespace QUADATIX
 				if (this.dataGridView1[3, 3].Value.ToString() == "526") { i[12] = 0x56; i[13] = 0x29; i[14] = 0x56; i[15] = 0x29; }
 				else
 				{
-					double ch4Bw = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[3].Value.ToString());// bandwidth channel 4
-					string ch4Bws = string.Format("{0:0.0}", ch4Bw);
+					double ch4Bw = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);// bandwidth channel 4
+					string ch4Bws = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", ch4Bw);
 					string ch4Bwn = (ch4Bws.Replace(".", ""));
 					int ch4Bwni = int.Parse(ch4Bwn);
-					string ch4Bwsb = (ch4Bwni.ToString("X"));
-					string ch4Bwb1 = (ch4Bwsb.Substring(1, 2)); //start from char[1] and take the next 2 chars
-					string ch4Bwb2 = (ch4Bwsb.Substring(0, 1)); //take char[0]
+					string ch4Bwsb = (ch4Bwni.ToString("X4"));
+					if (ch4Bwsb.Length > 4) { throw new FormatException(ch4Bws + " does not fit in a tone."); }
+					string ch4Bwb1 = (ch4Bwsb.Substring(2, 2)); //start from char[2] and take the next 2 chars
+					string ch4Bwb2 = (ch4Bwsb.Substring(0, 2)); //take char[0] and char[1]
 					byte ch4Bwb0 = Convert.ToByte(ch4Bwb1, 16); //convert hex character form char to byte
 					byte ch4Bwb22 = Convert.ToByte(ch4Bwb2, 16);// convert hex character form char to byte
 					i[12] = ch4Bwb0;
@@ -307,7 +310,7 @@ namespace QUADATIX
 			}
 			catch (System.Exception)
 			{
-
+				throw;
 			}
 		}
 	}

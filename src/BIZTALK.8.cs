@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 namespace QUADATIX
@@ -17,9 +18,10 @@ namespace QUADATIX
 
             if (dataGridView1[1, 4].Value != null && dataGridView1[1, 4].Value.ToString() != String.Empty)
             {
-                Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[1].Value);
-                string xDoubleString = string.Format("{0:0.00000}", xDouble);
+                Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[1].Value, CultureInfo.InvariantCulture);
+                string xDoubleString = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", xDouble);
                 string xDoubleSRTING3 = xDoubleString.Replace(".", "");
+                if (xDoubleSRTING3.Length > 8) { throw new FormatException(xDoubleString + " MHz does not fit in a channel."); }
 
                 char[] x1 = xDoubleSRTING3.ToCharArray(6, 2);
                 char[] x2 = xDoubleSRTING3.ToCharArray(4, 2);
@@ -937,13 +939,14 @@ namespace QUADATIX
                 else
                 {
 
-                    Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[3].Value);
-                    string xDoubleString = string.Format("{0:0.0}", xDouble);
+                    Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string xDoubleString = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", xDouble);
                     string xDoubleSRTING3 = xDoubleString.Replace(".", "");
                     int yDouble = int.Parse(xDoubleSRTING3);
-                    string xx = yDouble.ToString("X");
-                    string result1 = xx.Substring(1, 2);
-                    string result2 = xx.Substring(0, 1);
+                    string xx = yDouble.ToString("X4");
+                    if (xx.Length > 4) { throw new FormatException(xDoubleString + " does not fit in a tone."); }
+                    string result1 = xx.Substring(2, 2);
+                    string result2 = xx.Substring(0, 2);
 
          
 
@@ -978,7 +981,7 @@ namespace QUADATIX
 
       }
        catch (Exception Err){
-   
+          throw;
           }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace QUADATIX
 {
@@ -16,13 +17,14 @@ namespace QUADATIX
             {
 
                 string sPacket;
-                double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[1].Value);
-                sPacket = string.Format("{0:0.00000}", pkv);
+                double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[1].Value, CultureInfo.InvariantCulture);
+                sPacket = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", pkv);
                 char[] cPD1000rg;
                 char[] cPD100rg;
                 char[] cPD10rg;
                 char[] cPD1rg;
 
+                if (sPacket.Replace(".", "").Length > 8) { throw new System.FormatException(sPacket + " MHz does not fit in a channel."); }
                 sPacket = sPacket.Replace(".", "");
                 cPD1000rg = sPacket.ToCharArray(6, 2);
                 cPD100rg = sPacket.ToCharArray(4, 2);
@@ -806,15 +808,16 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[3].Value);
+                    double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[3].Value, CultureInfo.InvariantCulture);
                     string sPacket;
                     string sPacket_N;
-                    sPacket = string.Format("{0:0.0}", pkv);
+                    sPacket = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", pkv);
                     sPacket_N = sPacket.Replace(".", "");
                     int n = int.Parse(sPacket_N);
-                    string rpm16 = n.ToString("X");
-                    string rpm16_1 = rpm16.Substring(1, 2);
-                    string rpm16_2 = rpm16.Substring(0, 1);
+                    string rpm16 = n.ToString("X4");
+                    if (rpm16.Length > 4) { throw new System.FormatException(sPacket + " does not fit in a tone."); }
+                    string rpm16_1 = rpm16.Substring(2, 2);
+                    string rpm16_2 = rpm16.Substring(0, 2);
                     byte hRpm16_1 = System.Convert.ToByte(rpm16_1, 16);
                     byte hRpm16_2 = System.Convert.ToByte(rpm16_2, 16);
                     buffer[12] = hRpm16_1;
@@ -845,6 +848,7 @@ namespace QUADATIX
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -29,181 +29,191 @@ namespace QUADATIX
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 var readFile = new System.IO.StreamReader(openFileDialog1.FileName);
-                String[] columnHead = readFile.ReadLine().Split(',');
-                DataTable dt = new DataTable();
-                foreach (String columnheader in columnHead)
+                try
                 {
-                    dt.Columns.Add(columnheader);
-                }
-                String line = File.ReadLines(openFileDialog1.FileName).Skip(1).Take(1).First();
-                String[] file = line.Split(',');
+                    String[] columnHead = readFile.ReadLine().Split(',');
+                    DataTable dt = new DataTable();
+                    foreach (String columnheader in columnHead)
+                    {
+                        dt.Columns.Add(columnheader);
+                    }
+                    String line = File.ReadLines(openFileDialog1.FileName).Skip(1).Take(1).First();
+                    String[] file = line.Split(',');
 
-                DataRow dr2 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr2[i] = file[i];
-                }
-                dt.Rows.Add(dr2);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(2).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr2 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr2[i] = file[i];
+                    }
+                    dt.Rows.Add(dr2);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(2).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr3 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr3[i] = file[i];
-                }
-                dt.Rows.Add(dr3);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(3).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr3 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr3[i] = file[i];
+                    }
+                    dt.Rows.Add(dr3);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(3).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr4 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr4[i] = file[i];
-                }
+                    DataRow dr4 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr4[i] = file[i];
+                    }
 
-                dt.Rows.Add(dr4);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(4).Take(1).First();
-                file = line.Split(',');
+                    dt.Rows.Add(dr4);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(4).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr5 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr5[i] = file[i];
-                }
-                dt.Rows.Add(dr5);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(5).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr5 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr5[i] = file[i];
+                    }
+                    dt.Rows.Add(dr5);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(5).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr6 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr6[i] = file[i];
-                }
-                dt.Rows.Add(dr6);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(6).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr6 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr6[i] = file[i];
+                    }
+                    dt.Rows.Add(dr6);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(6).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr7 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr7[i] = file[i];
-                }
-                dt.Rows.Add(dr7);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(7).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr7 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr7[i] = file[i];
+                    }
+                    dt.Rows.Add(dr7);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(7).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr8 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr8[i] = file[i];
-                }
-                dt.Rows.Add(dr8);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(8).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr8 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr8[i] = file[i];
+                    }
+                    dt.Rows.Add(dr8);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(8).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr9 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr9[i] = file[i];
-                }
-                dt.Rows.Add(dr9);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(9).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr9 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr9[i] = file[i];
+                    }
+                    dt.Rows.Add(dr9);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(9).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr10 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr10[i] = file[i];
-                }
-                dt.Rows.Add(dr10);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(10).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr10 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr10[i] = file[i];
+                    }
+                    dt.Rows.Add(dr10);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(10).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr11 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr11[i] = file[i];
-                }
-                dt.Rows.Add(dr11);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(11).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr11 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr11[i] = file[i];
+                    }
+                    dt.Rows.Add(dr11);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(11).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr12 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr12[i] = file[i];
-                }
-                dt.Rows.Add(dr12);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(12).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr12 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr12[i] = file[i];
+                    }
+                    dt.Rows.Add(dr12);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(12).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr13 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr13[i] = file[i];
-                }
-                dt.Rows.Add(dr13);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(13).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr13 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr13[i] = file[i];
+                    }
+                    dt.Rows.Add(dr13);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(13).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr14 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr14[i] = file[i];
-                }
-                dt.Rows.Add(dr14);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(14).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr14 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr14[i] = file[i];
+                    }
+                    dt.Rows.Add(dr14);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(14).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr15 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr15[i] = file[i];
-                }
-                dt.Rows.Add(dr15);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(15).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr15 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr15[i] = file[i];
+                    }
+                    dt.Rows.Add(dr15);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(15).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr16 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr16[i] = file[i];
-                }
-                dt.Rows.Add(dr16);
-                line = File.ReadLines(openFileDialog1.FileName).Skip(16).Take(1).First();
-                file = line.Split(',');
+                    DataRow dr16 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr16[i] = file[i];
+                    }
+                    dt.Rows.Add(dr16);
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(16).Take(1).First();
+                    file = line.Split(',');
 
-                DataRow dr17 = dt.NewRow();
-                for (int i = 0; i < file.Length; i++)
-                {
-                    dr17[i] = file[i];
-                }
-                dt.Rows.Add(dr17);
-                dataGridView1.DataSource = dt;
+                    DataRow dr17 = dt.NewRow();
+                    for (int i = 0; i < file.Length; i++)
+                    {
+                        dr17[i] = file[i];
+                    }
+                    dt.Rows.Add(dr17);
+                    dataGridView1.DataSource = dt;
 
-                line = File.ReadLines(openFileDialog1.FileName).Skip(17).Take(1).First();
-                comboBoxTimeOutTime.Text = line;
-                line = File.ReadLines(openFileDialog1.FileName).Skip(18).Take(1).First();
-                comboBoxSquelchLevel.Text = line;
-                line = File.ReadLines(openFileDialog1.FileName).Skip(19).Take(1).First();
-                comboBoxVoiceAnnounciation.Text = line;
-                line = File.ReadLines(openFileDialog1.FileName).Skip(20).Take(1).First();
-                if (line == "0")
-                {
-                    checkBoxBatterySave.Checked = false;
-                }
-                else if (line == "1")
-                {
-                    checkBoxBatterySave.Checked = true;
-                }
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(17).Take(1).First();
+                    comboBoxTimeOutTime.Text = line;
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(18).Take(1).First();
+                    comboBoxSquelchLevel.Text = line;
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(19).Take(1).First();
+                    comboBoxVoiceAnnounciation.Text = line;
+                    line = File.ReadLines(openFileDialog1.FileName).Skip(20).Take(1).First();
+                    if (line == "0")
+                    {
+                        checkBoxBatterySave.Checked = false;
+                    }
+                    else if (line == "1")
+                    {
+                        checkBoxBatterySave.Checked = true;
+                    }
 
-                readFile.Close();
-                panelCreateRadioSettings.Visible = true;
-                panelSources.Visible = false;
-                for (int i = 0; i < dataGridView1.Columns.Count; i++)
+                    readFile.Close();
+                    panelCreateRadioSettings.Visible = true;
+                    panelSources.Visible = false;
+                    for (int i = 0; i < dataGridView1.Columns.Count; i++)
+                    {
+                        dataGridView1.Columns[i].DataPropertyName = dt.Columns[i].ColumnName;
+                    }
+                }
+                catch (Exception ex)
                 {
-                    dataGridView1.Columns[i].DataPropertyName = dt.Columns[i].ColumnName;
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    readFile.Close();
+                    dataGridView1.DataSource = null;
+                    dataGridView1.Rows.Clear();
                 }
             }
             else
@@ -369,7 +379,7 @@ namespace QUADATIX
 
         private async void comboBoxReadComPort_TextChanged(object sender, EventArgs e)
         {
-            await Task.Run(() => timerRead_Tick(sender, e));
+            this.BeginInvoke(new EventHandler(timerRead_Tick), sender, e);
         }
 
         private void timerRead_Tick(object sender, EventArgs e)
@@ -446,6 +456,7 @@ namespace QUADATIX
                 return;
             }
 
+            serialPort1.DataReceived -= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
             serialPort1.DataReceived += new SerialDataReceivedEventHandler(serialPort1_DataReceived);
 
             filldata();
@@ -499,7 +510,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -517,7 +528,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -535,7 +546,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -556,7 +567,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -576,7 +587,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -596,7 +607,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
 
         }
@@ -617,7 +628,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
 
         }
@@ -638,7 +649,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
 
         }
@@ -660,7 +671,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 
@@ -679,7 +690,7 @@ namespace QUADATIX
             }
             catch (Exception error)
             {
-
+                throw;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QUADATIX
@@ -19,10 +20,11 @@ namespace QUADATIX
             if (dataGridView1[1, 5].Value != null && dataGridView1[1, 5].Value.ToString() != String.Empty)
             {
 
-                double rrr = Convert.ToDouble((dataGridView1.Rows[5].Cells[1].Value));
+                double rrr = Convert.ToDouble((dataGridView1.Rows[5].Cells[1].Value), CultureInfo.InvariantCulture);
 
-                string rrs = String.Format("{0:0.00000}", rrr);
+                string rrs = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", rrr);
                 string rrs2 = rrs.Replace(".", "");
+                if (rrs2.Length > 8) { throw new FormatException(rrs + " MHz does not fit in a channel."); }
                 char[] rrr1 = rrs2.ToCharArray(6, 2);
                 char[] rrr2 = rrs2.ToCharArray(4, 2);
                 char[] rrr3 = rrs2.ToCharArray(2, 2);
@@ -802,15 +804,16 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double rrr2 = Convert.ToDouble((dataGridView1.Rows[5].Cells[3].Value));
+                    double rrr2 = Convert.ToDouble((dataGridView1.Rows[5].Cells[3].Value), CultureInfo.InvariantCulture);
 
-                    string rrs2 = String.Format("{0:0.0}", rrr2);
+                    string rrs2 = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", rrr2);
                     string rrs3 = rrs2.Replace(".", "");
 
                     int rrs4 = int.Parse(rrs3);
-                    string rrs5 = rrs4.ToString("X");
-                    string rrs6 = rrs5.Substring(1, 2);
-                    string rrs7 = rrs5.Substring(0, 1);
+                    string rrs5 = rrs4.ToString("X4");
+                    if (rrs5.Length > 4) { throw new FormatException(rrs2 + " does not fit in a tone."); }
+                    string rrs6 = rrs5.Substring(2, 2);
+                    string rrs7 = rrs5.Substring(0, 2);
 
                     byte zoo3 = Convert.ToByte(rrs6, 16);
                     byte zoo4 = Convert.ToByte(rrs7, 16);
@@ -841,7 +844,7 @@ namespace QUADATIX
 
             catch (System.Exception ex)
             {
-
+                throw;
             }
 
         }

@@ -54,6 +54,24 @@ namespace QUADATIX.Tests
         }
 
         [Fact]
+        public void AFileTooShortForATableIsRefusedWithAMessage()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "Channel,Frequency (MHz),FreqTX,CTCSS/DCS,CTCSSTX", "1,464.55000,464.55000,67.0,67.0" });
+            using (var form = new BIZTALK())
+            using (var dialogs = new Dialogs(caption => caption == "Error" ? "OK" : "Open") { FileName = file })
+            {
+                form.Show();
+                form.Get<Label>("labelLoad").Call("OnClick", EventArgs.Empty);
+
+                Assert.Equal(new[] { "Open", "Error" }, dialogs.Captions);
+                Assert.True(form.Get<Panel>("panelSources").Visible);
+                Assert.False(form.Get<Panel>("panelCreateRadioSettings").Visible);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void APickerChoiceFillsTheClickedCellAndClearEmptiesIt()
         {
             using (var form = new BIZTALK())
@@ -70,6 +88,12 @@ namespace QUADATIX.Tests
                 form.Call("dataGridViewFreq_CellClick", frequencies, new DataGridViewCellEventArgs(2, 4));
                 Assert.False(frequencies.Visible);
                 Assert.Equal("464.55000", grid[1, 2].Value);
+                // A channel number or a row header opens no picker and leaves the buttons working.
+                form.Call("dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(0, 2));
+                Assert.True(form.Get<PictureBox>("pictureCreateNext").Enabled);
+                form.Call("dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(-1, 2));
+                Assert.True(form.Get<PictureBox>("pictureCreateNext").Enabled);
+                Assert.False(frequencies.Visible || tones.Visible);
 
                 grid.CurrentCell = grid[3, 2];
                 form.Call("dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(3, 2));

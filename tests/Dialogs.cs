@@ -26,9 +26,10 @@ namespace QUADATIX.Tests
                 {
                     var button = Descendants(box).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer(box.Text));
                     if (button == null) { continue; }
-                    if (FileName != null)
+                    var name = Descendants(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (FileName != null && name != null)
                     {
-                        Descendants(box).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                        name.Text = FileName;
                     }
                     Captions.Add(box.Text);
                     button.PerformClick();

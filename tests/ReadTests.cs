@@ -32,6 +32,8 @@ namespace QUADATIX.Tests
                 Assert.True(form.Get<Panel>("panelReadRadioInst").Visible);
                 form.Get<Button>("buttonNextReadInst").PerformClick();
                 var ports = form.Get<ComboBox>("comboBoxReadComPort");
+                var threads = new System.Collections.Generic.List<int>();
+                form.Get<Button>("buttonBack").EnabledChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 form.Call("comboBoxReadComPort_MouseDown", ports, null);
                 ports.SelectedItem = radio.Port;
                 Dialogs.Pump(() => form.Get<Button>("buttonRead").Visible, 5);
@@ -39,6 +41,8 @@ namespace QUADATIX.Tests
                 Dialogs.Pump(() => form.Get<Panel>("panelCreateRadioSettings").Visible, 60);
 
                 Assert.Equal(new[] { "Congratulations", "Info" }, dialogs.Captions);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
                 var grid = form.Get<DataGridView>("dataGridView1");
                 Assert.Equal(new object[] { "464.55000", "464.55000", "67.0", "67.0" }, Row(grid, 0));
                 Assert.Equal(new object[] { "467.92500", "467.92500", "23", "23" }, Row(grid, 1));
@@ -59,7 +63,11 @@ namespace QUADATIX.Tests
                 form.Call("filldata");
                 var grid = form.Get<DataGridView>("dataGridView1");
                 form.Call("showRecord", 0x40, new byte[] { 0x50, 0x62, 0x95, 0x46, 0x50, 0x62, 0x95, 0x46, 0xEC, 0x29, 0xEC, 0x29, 0x00, 0x2F, 0xA0, 0x00 });
+                // A tone is shown with a dot, as the encoders read it back, whatever the culture.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                 form.Call("showRecord", 0x50, new byte[] { 0x50, 0x87, 0x03, 0x46, 0x50, 0x87, 0x03, 0x46, 0xC7, 0x09, 0xC7, 0x09, 0x00, 0x2F, 0xA0, 0x00 });
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 form.Call("showRecord", 0x60, RadioStub.Blank().Take(16).ToArray());
                 byte[] voice = RadioStub.Blank().Take(16).ToArray();
                 voice[15] = 0x02;

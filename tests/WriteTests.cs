@@ -127,6 +127,82 @@ namespace QUADATIX.Tests
         }
 
         [Fact]
+        public void EveryEncoderSendsFrequenciesBelow100AndUnlistedTonesInACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (var radio = new RadioStub(RadioStub.Blank()))
+            using (var form = new BIZTALK())
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    form.Call("filldata");
+                    var grid = form.Get<DataGridView>("dataGridView1");
+                    var port = form.Get<SerialPort>("serialPort1");
+                    port.PortName = radio.Port;
+                    port.Open();
+                    form.Call("connect", null, EventArgs.Empty);
+                    for (int row = 0; row < 16; row++)
+                    {
+                        grid[1, row].Value = "64.55000";
+                        grid[3, row].Value = row % 2 == 0 ? "25.0" : "409.6";
+                    }
+                    foreach (string encoder in Encoders) { form.Call(encoder, null, EventArgs.Empty); }
+                    for (int n = 1; n <= 16; n++)
+                    {
+                        byte[] expected = Record("064.55000", n % 2 == 1 ? "25.0" : "409.6");
+                        Assert.True(Wait(() => Channel(radio.Memory, n).SequenceEqual(expected)), Encoders[n - 1] + ": " + BitConverter.ToString(Channel(radio.Memory, n)));
+                    }
+
+                    // A frequency of 1000 MHz or more, or a negative tone, has no place in a channel: nothing is sent.
+                    grid[1, 0].Value = "1000.00000";
+                    grid[3, 1].Value = "-67.0";
+                    foreach (string encoder in new[] { "sendChOne", "sendChTwo" })
+                    {
+                        var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => form.Call(encoder, null, EventArgs.Empty));
+                        Assert.IsType<FormatException>(error.InnerException);
+                    }
+                    port.Close();
+                    Assert.Equal(Record("064.55000", "25.0"), Channel(radio.Memory, 1));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void ARadioLostDuringTheWriteStopsItWithAnError()
+        {
+            var radio = new RadioStub(RadioStub.Blank());
+            using (var form = new BIZTALK())
+            using (var dialogs = new Dialogs(caption => "OK"))
+            {
+                form.Show();
+                form.Call("filldata");
+                form.Get<Panel>("panelSources").Visible = false;
+                form.Get<Panel>("panelWriteComport").Visible = true;
+                var ports = form.Get<ComboBox>("comboBoxWriteComport");
+                var write = form.Get<Button>("buttonWriteComportWrite");
+                form.Call("comboBoxWriteComport_MouseDown", ports, null);
+                ports.SelectedItem = radio.Port;
+                Dialogs.Pump(() => write.Visible && write.Enabled, 5);
+                write.PerformClick();
+                Dialogs.Pump(() => false, 3);
+                radio.Dispose();
+                Dialogs.Pump(() => dialogs.Captions.Count > 0, 10);
+
+                Assert.Equal(new[] { "Write Error" }, dialogs.Captions);
+                Assert.False(form.Get<Timer>("timerWrite").Enabled);
+                Assert.False(form.Get<ProgressBar>("progressBarWriteComport").Visible);
+                Assert.True(write.Enabled);
+                Assert.True(form.Get<Button>("buttonWriteComportBack").Enabled);
+                Assert.True(ports.Enabled);
+            }
+        }
+
+        [Fact]
         public void APortThatCannotBeOpenedLeavesTheWriteScreenUsable()
         {
             using (var form = new BIZTALK())
