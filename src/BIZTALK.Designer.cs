@@ -24,7 +24,7 @@ namespace QUADATIX
                 char[] cPD10rg;
                 char[] cPD1rg;
 
-                if (sPacket.Replace(".", "").Length > 8) { throw new System.FormatException(sPacket + " MHz does not fit in a channel."); }
+                if (sPacket.Length > 9) { throw new System.FormatException(sPacket + " MHz does not fit in a channel."); }
                 sPacket = sPacket.Replace(".", "");
                 cPD1000rg = sPacket.ToCharArray(6, 2);
                 cPD100rg = sPacket.ToCharArray(4, 2);
