@@ -1,0 +1,855 @@
+using System;
+using System.Globalization;
+
+namespace QUADATIX
+{
+    partial class BIZTALK
+    {
+        private void sendChTwelve(object sender, EventArgs e)
+        {
+            byte[] buffer = new byte[20];
+            buffer[0] = 0x57;
+            buffer[1] = 0x00;
+            buffer[2] = 0xC0;
+            buffer[3] = 0x10;
+
+            if ((dataGridView1[1, 11].Value != null) && (dataGridView1[1, 11].Value.ToString() != string.Empty))       //PD STOP 
+            {
+
+                string sPacket;
+                double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[1].Value, CultureInfo.InvariantCulture);
+                sPacket = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", pkv);
+                char[] cPD1000rg;
+                char[] cPD100rg;
+                char[] cPD10rg;
+                char[] cPD1rg;
+
+                if (sPacket.Length > 9) { throw new System.FormatException(sPacket + " MHz does not fit in a channel."); }
+                sPacket = sPacket.Replace(".", "");
+                cPD1000rg = sPacket.ToCharArray(6, 2);
+                cPD100rg = sPacket.ToCharArray(4, 2);
+                cPD10rg = sPacket.ToCharArray(2, 2);
+                cPD1rg = sPacket.ToCharArray(0, 2);
+
+                byte[] sPD1000rg = new byte[3];
+                sPD1000rg[0] = (byte)((byte)(cPD1000rg[0] - 0x30) << 4 & (byte)0xF0);
+                sPD1000rg[1] = (byte)((byte)(cPD1000rg[1] - 0x30) & (byte)0x0F);
+                sPD1000rg[2] = (byte)((byte)(sPD1000rg[0]) | (byte)(sPD1000rg[1]));
+
+                byte[] sPD100rg = new byte[3];
+                sPD100rg[0] = (byte)((byte)(cPD100rg[0] - 0x30) << 4 & (byte)0xF0);
+                sPD100rg[1] = (byte)((byte)(cPD100rg[1] - 0x30) & (byte)0x0F);
+                sPD100rg[2] = (byte)((byte)(sPD100rg[0]) | (byte)(sPD100rg[1]));
+
+                byte[] sPD10rg = new byte[3];
+                sPD10rg[0] = (byte)((byte)(cPD10rg[0] - 0x30) << 4 & (byte)0xF0);
+                sPD10rg[1] = (byte)((byte)(cPD10rg[1] - 0x30) & (byte)0x0F);
+                sPD10rg[2] = (byte)((byte)(sPD10rg[0]) | (byte)(sPD10rg[1]));
+
+                byte[] sPD1rg = new byte[3];
+                sPD1rg[0] = (byte)((byte)(cPD1rg[0] - 0x30) << 4 & (byte)0xF0);
+                sPD1rg[1] = (byte)((byte)(cPD1rg[1] - 0x30) & (byte)0x0F);
+                sPD1rg[2] = (byte)((byte)(sPD1rg[0]) | (byte)(sPD1rg[1]));
+
+                buffer[4] = sPD1000rg[2];
+                buffer[5] = sPD100rg[2];
+                buffer[6] = sPD10rg[2];
+                buffer[7] = sPD1rg[2];
+
+                buffer[8] = sPD1000rg[2];
+                buffer[9] = sPD100rg[2];
+                buffer[10] = sPD10rg[2];
+                buffer[11] = sPD1rg[2];
+            }
+            else
+            {
+                buffer[4] = 0xFF;
+                buffer[5] = 0xFF;
+                buffer[6] = 0xFF;
+                buffer[7] = 0xFF;
+
+                buffer[8] = 0xFF;
+                buffer[9] = 0xFF;
+                buffer[10] = 0xFF;
+                buffer[11] = 0xFF;
+            }
+
+            // rpm 개조
+            if ((dataGridView1[3, 11].Value != null) && (dataGridView1[3, 11].Value.ToString() != string.Empty))
+            {
+                if (dataGridView1[3, 11].Value.ToString() == "23")
+                {
+                    buffer[12] = 0x13;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x13;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "25")
+                {
+                    buffer[12] = 0x15;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x15;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "26")
+                {
+                    buffer[12] = 0x16;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x16;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "31")
+                {
+                    buffer[12] = 0x19;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x19;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "32")
+                {
+                    buffer[12] = 0x1A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x1A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "43")
+                {
+                    buffer[12] = 0x23;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x23;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "47")
+                {
+                    buffer[12] = 0x27;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x27;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "51")
+                {
+                    buffer[12] = 0x29;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x29;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "54")
+                {
+                    buffer[12] = 0x2C;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x2C;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "65")
+                {
+                    buffer[12] = 0x35;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x35;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "71")
+                {
+                    buffer[12] = 0x39;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x39;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "72")
+                {
+                    buffer[12] = 0x3A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x3A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "73")
+                {
+                    buffer[12] = 0x3B;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x3B;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "74")
+                {
+                    buffer[12] = 0x3C;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x3C;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "114")
+                {
+                    buffer[12] = 0x4C;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x4C;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "115")
+                {
+                    buffer[12] = 0x4D;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x4D;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "116")
+                {
+                    buffer[12] = 0x4E;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x4E;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "125")
+                {
+                    buffer[12] = 0x55;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x55;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "131")
+                {
+                    buffer[12] = 0x59;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x59;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "132")
+                {
+                    buffer[12] = 0x5A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x5A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "134")
+                {
+                    buffer[12] = 0x5C;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x5C;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "143")
+                {
+                    buffer[12] = 0x63;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x63;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "152")
+                {
+                    buffer[12] = 0x6A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x6A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "155")
+                {
+                    buffer[12] = 0x6D;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x6D;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "156")
+                {
+                    buffer[12] = 0x6E;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x6E;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "162")
+                {
+                    buffer[12] = 0x72;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x72;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "165")
+                {
+                    buffer[12] = 0x75;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x75;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "172")
+                {
+                    buffer[12] = 0x7A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x7A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "174")
+                {
+                    buffer[12] = 0x7C;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x7C;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "205")
+                {
+                    buffer[12] = 0x85;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x85;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "223")
+                {
+                    buffer[12] = 0x93;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x93;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "226")
+                {
+                    buffer[12] = 0x96;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x96;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "243")
+                {
+                    buffer[12] = 0xA3;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xA3;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "244")
+                {
+                    buffer[12] = 0xA4;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xA4;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "245")
+                {
+                    buffer[12] = 0xA5;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xA5;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "251")
+                {
+                    buffer[12] = 0xA9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xA9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "261")
+                {
+                    buffer[12] = 0xB1;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xB1;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "263")
+                {
+                    buffer[12] = 0xB3;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xB3;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "265")
+                {
+                    buffer[12] = 0xB5;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xB5;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "271")
+                {
+                    buffer[12] = 0xB9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xB9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "306")
+                {
+                    buffer[12] = 0xC6;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xC6;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "311")
+                {
+                    buffer[12] = 0xC9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xC9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "315")
+                {
+                    buffer[12] = 0xCD;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xCD;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "331")
+                {
+                    buffer[12] = 0xD9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xD9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "343")
+                {
+                    buffer[12] = 0xE3;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xE3;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "346")
+                {
+                    buffer[12] = 0xE6;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xE6;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "351")
+                {
+                    buffer[12] = 0xE9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xE9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "364")
+                {
+                    buffer[12] = 0xF4;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xF4;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "365")
+                {
+                    buffer[12] = 0xF5;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xF5;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "371")
+                {
+                    buffer[12] = 0xF9;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xF9;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "411")
+                {
+                    buffer[12] = 0x09;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x09;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "412")
+                {
+                    buffer[12] = 0x0A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x0A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "413")
+                {
+                    buffer[12] = 0x0B;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x0B;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "423")
+                {
+                    buffer[12] = 0x13;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x13;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "431")
+                {
+                    buffer[12] = 0x19;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x19;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "432")
+                {
+                    buffer[12] = 0x1A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x1A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "445")
+                {
+                    buffer[12] = 0x25;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x25;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "464")
+                {
+                    buffer[12] = 0x34;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x34;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "465")
+                {
+                    buffer[12] = 0x35;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x35;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "466")
+                {
+                    buffer[12] = 0x36;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x36;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "503")
+                {
+                    buffer[12] = 0x43;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x43;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "506")
+                {
+                    buffer[12] = 0x46;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x46;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "516")
+                {
+                    buffer[12] = 0x4E;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x4E;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "532")
+                {
+                    buffer[12] = 0x5A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x5A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "546")
+                {
+                    buffer[12] = 0x66;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x66;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "565")
+                {
+                    buffer[12] = 0x75;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x75;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "606")
+                {
+                    buffer[12] = 0x86;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x86;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "612")
+                {
+                    buffer[12] = 0x8A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x8A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "624")
+                {
+                    buffer[12] = 0x94;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x94;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "627")
+                {
+                    buffer[12] = 0x97;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x97;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "631")
+                {
+                    buffer[12] = 0x99;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x99;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "632")
+                {
+                    buffer[12] = 0x9A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x9A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "654")
+                {
+                    buffer[12] = 0xAC;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xAC;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "662")
+                {
+                    buffer[12] = 0xB2;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xB2;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "664")
+                {
+                    buffer[12] = 0xB4;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xB4;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "703")
+                {
+                    buffer[12] = 0xC3;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xC3;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "712")
+                {
+                    buffer[12] = 0xCA;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xCA;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "723")
+                {
+                    buffer[12] = 0xD3;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xD3;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "731")
+                {
+                    buffer[12] = 0xD9;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xD9;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "732")
+                {
+                    buffer[12] = 0xDA;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xDA;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "734")
+                {
+                    buffer[12] = 0xDC;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xDC;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "743")
+                {
+                    buffer[12] = 0xE3;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xE3;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "754")
+                {
+                    buffer[12] = 0xEC;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0xEC;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "36")
+                {
+                    buffer[12] = 0x1E;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x1E;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "53")
+                {
+                    buffer[12] = 0x2B;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x2B;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "122")
+                {
+                    buffer[12] = 0x52;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x52;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "145")
+                {
+                    buffer[12] = 0x65;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x65;
+                    buffer[15] = 0x28;
+                    
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "212")
+                {
+                    buffer[12] = 0x8A;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x8A;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "225")
+                {
+                    buffer[12] = 0x95;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0x95;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "246")
+                {
+                    buffer[12] = 0xA6;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xA6;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "252")
+                {
+                    buffer[12] = 0xAA;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xAA;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "255")
+                {
+                    buffer[12] = 0xAD;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xAD;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "266")
+                {
+                    buffer[12] = 0xB6;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xB6;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "274")
+                {
+                    buffer[12] = 0xBC;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xBC;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "325")
+                {
+                    buffer[12] = 0xD5;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xD5;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "332")
+                {
+                    buffer[12] = 0xDA;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xDA;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "356")
+                {
+                    buffer[12] = 0xEE;
+                    buffer[13] = 0x28;
+                    buffer[14] = 0xEE;
+                    buffer[15] = 0x28;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "446")
+                {
+                    buffer[12] = 0x26;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x26;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "452")
+                {
+                    buffer[12] = 0x2A;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x2A;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "454")
+                {
+                    buffer[12] = 0x2C;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x2C;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "455")
+                {
+                    buffer[12] = 0x2D;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x2D;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "462")
+                {
+                    buffer[12] = 0x32;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x32;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "523")
+                {
+                    buffer[12] = 0x53;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x53;
+                    buffer[15] = 0x29;
+                }
+                else if (dataGridView1[3, 11].Value.ToString() == "526")
+                {
+                    buffer[12] = 0x56;
+                    buffer[13] = 0x29;
+                    buffer[14] = 0x56;
+                    buffer[15] = 0x29;
+                }
+                else
+                {
+                    double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string sPacket;
+                    string sPacket_N;
+                    sPacket = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", pkv);
+                    sPacket_N = sPacket.Replace(".", "");
+                    int n = int.Parse(sPacket_N);
+                    string rpm16 = n.ToString("X4");
+                    if (rpm16.Length > 4) { throw new System.FormatException(sPacket + " does not fit in a tone."); }
+                    string rpm16_1 = rpm16.Substring(2, 2);
+                    string rpm16_2 = rpm16.Substring(0, 2);
+                    byte hRpm16_1 = System.Convert.ToByte(rpm16_1, 16);
+                    byte hRpm16_2 = System.Convert.ToByte(rpm16_2, 16);
+                    buffer[12] = hRpm16_1;
+                    buffer[13] = hRpm16_2;
+
+                    buffer[14] = hRpm16_1;
+                    buffer[15] = hRpm16_2;
+                }
+            }
+            else
+            {
+                buffer[12] = 0xFF;
+                buffer[13] = 0xFF;
+                buffer[14] = 0xFF;
+                buffer[15] = 0xFF;
+            }
+
+            // 체크섬
+            buffer[16] = 0x00;
+            buffer[17] = 0x2F;
+            buffer[18] = 0xA0;
+
+            buffer[19] = 0x00;
+
+            try
+            {
+                serialPort1.Write(buffer, 0, 20);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+    }
+}
