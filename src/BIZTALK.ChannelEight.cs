@@ -7,8 +7,8 @@ namespace QUADATIX
 {
     public partial class BIZTALK : Form
     {
-        //ship type # -> {low byte, high byte} for telegram 71
-        static readonly Dictionary<string, byte[]> shipTypeCodes = new Dictionary<string, byte[]>
+        //DCS code -> {low byte, high byte} of its tone
+        static readonly Dictionary<string, byte[]> dcsCodes = new Dictionary<string, byte[]>
         {
             { "23", new byte[] { 19, 40 } },
             { "25", new byte[] { 21, 40 } },
@@ -116,7 +116,6 @@ namespace QUADATIX
             { "526", new byte[] { 86, 41 } }
         };
 
-        //telegram 71 - 3rd height value table list 2
         private void sendChEight(object sender, EventArgs e)
         {
             byte[] s = new byte[20];
@@ -125,12 +124,12 @@ namespace QUADATIX
             s[2] = 0x80;
             s[3] = 0x10;
 
-            //height value: digit pairs packed as BCD, lowest pair first, sent twice
-            object heightValue = dataGridView1[1, 7].Value;
-            if (heightValue != null && heightValue.ToString() != string.Empty)
+            //frequency: digit pairs packed as BCD, lowest pair first, sent twice
+            object frequency = dataGridView1[1, 7].Value;
+            if (frequency != null && frequency.ToString() != string.Empty)
             {
                 string digits = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Convert.ToDouble(dataGridView1.Rows[7].Cells[1].Value, CultureInfo.InvariantCulture)).Replace(".", "");
-                if (digits.Length > 8) { throw new FormatException(heightValue + " MHz does not fit in a channel."); }
+                if (digits.Length > 8) { throw new FormatException(frequency + " MHz does not fit in a channel."); }
                 char[][] pairs = new char[4][];
                 for (int i = 0; i < 4; i++)
                 {
@@ -148,12 +147,12 @@ namespace QUADATIX
                 for (int i = 4; i < 12; i++) { s[i] = 0xFF; }
             }
 
-            //ship type: known codes from the table, otherwise the value in tenths as hex
-            object shipTypeValue = dataGridView1[3, 7].Value;
-            if (shipTypeValue != null && shipTypeValue.ToString() != string.Empty)
+            //tone: DCS codes from the table, otherwise the value in tenths as hex
+            object tone = dataGridView1[3, 7].Value;
+            if (tone != null && tone.ToString() != string.Empty)
             {
                 byte[] code;
-                if (shipTypeCodes.TryGetValue(shipTypeValue.ToString(), out code))
+                if (dcsCodes.TryGetValue(tone.ToString(), out code))
                 {
                     s[12] = code[0];
                     s[13] = code[1];
@@ -162,9 +161,9 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double shipType = Convert.ToDouble(dataGridView1.Rows[7].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string hex = int.Parse(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", shipType).Replace(".", "")).ToString("X4");
-                    if (hex.Length > 4) { throw new FormatException(shipTypeValue + " does not fit in a tone."); }
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[7].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string hex = int.Parse(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz).Replace(".", "")).ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(tone + " does not fit in a tone."); }
                     string lowHex = hex.Substring(2, 2);
                     string highHex = hex.Substring(0, 2);
                     byte low = Convert.ToByte(lowHex, 16);

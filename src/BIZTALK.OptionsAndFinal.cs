@@ -263,7 +263,7 @@ namespace QUADATIX
             catch (Exception) { throw; };
             #endregion
         }
-        private void sendWriteUseless1(object sender, EventArgs e)
+        private void sendWrite140(object sender, EventArgs e)
         {
             #region write 1
             // Twenty constant bytes built with a running counter, as in sendSideButtons. The
@@ -297,10 +297,10 @@ namespace QUADATIX
             catch (Exception) { throw; };
             #endregion
         }
-        private void sendWriteUseless2(object sender, EventArgs e)
+        private void sendWrite150(object sender, EventArgs e)
         {
-            #region write2 (useless)
-            // Same layout as sendWriteUseless1, with 0x50 in byte 2 and sixteen bytes of 0xFF
+            #region write 2
+            // Same layout as sendWrite140, with 0x50 in byte 2 and sixteen bytes of 0xFF
             // after the header.
             byte[] WriteIDcommand2 = new byte[20];//size for actual, inluding checksum
             Byte i = 0;
@@ -331,7 +331,7 @@ namespace QUADATIX
             catch (Exception) { throw; };
             #endregion
         }
-        private void sendWriteIDunno1(object sender, EventArgs e)
+        private void sendWrite160(object sender, EventArgs e)
         {
             #region write 3
             // Header 'W' 0x01 0x60 0x10, then a fixed mix of payload values through byte 12,
@@ -366,7 +366,7 @@ namespace QUADATIX
             catch (Exception) { throw; };
             #endregion
         }
-        private void sendWriteIDunno2(object sender, EventArgs e)
+        private void sendWrite170(object sender, EventArgs e)
         {
             #region write 4
             // Header 'W' 0x01 0x70 0x10, then fixed payload bytes up to byte 13, and 0xFF fills
@@ -400,7 +400,7 @@ namespace QUADATIX
             catch (Exception) { throw; };
             #endregion
         }
-        private void sendWriteIDunno3(object sender, EventArgs e)
+        private void sendWrite1B8(object sender, EventArgs e)
         {
             #region write 5
             // Header 'W' 0x01 0xB8 0x10, followed by six ASCII characters and padding.

@@ -115,15 +115,15 @@ namespace QUADATIX
 
                 await Task.Delay(17600);// end string
 
-               zero2Eighty(sender, e);
+               read3C0(sender, e);
 
-               await Task.Delay(1700);//0-80
+               await Task.Delay(1700);//3C0
 
                sendsix(sender, e);
 
                await Task.Delay(1700); // end string
 
-              finishFortyFive(sender, e);
+              sendReadEnd(sender, e);
 
                 }
 
@@ -270,7 +270,7 @@ namespace QUADATIX
                 string tone = "";
                 if (r[8] != 0xFF || r[9] != 0xFF)
                 {
-                    tone = shipTypeCodes.FirstOrDefault(code => code.Value[0] == r[8] && code.Value[1] == r[9]).Key
+                    tone = dcsCodes.FirstOrDefault(code => code.Value[0] == r[8] && code.Value[1] == r[9]).Key
                         ?? ((r[9] * 256 + r[8]) / 10.0).ToString("0.0", CultureInfo.InvariantCulture);
                 }
                 dataGridView1[1, row].Value = frequency;

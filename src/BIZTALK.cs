@@ -482,9 +482,9 @@ namespace QUADATIX
             await Task.Delay(200);
             await Task.Run(() => chSixteen(sender, e));
             await Task.Delay(200);
-            await Task.Run(() => zero2Eighty(sender, e));
+            await Task.Run(() => read3C0(sender, e));
             await Task.Delay(200);
-            await Task.Run(() => finishFortyFive(sender, e));
+            await Task.Run(() => sendReadEnd(sender, e));
 
         }
 
@@ -654,7 +654,7 @@ namespace QUADATIX
 
         }
 
-        private void zero2Eighty(object sender, EventArgs e)
+        private void read3C0(object sender, EventArgs e)
         {
             byte x;
             byte[] buffer = new byte[4];
@@ -675,7 +675,7 @@ namespace QUADATIX
             }
         }
 
-        private void finishFortyFive(object sender, EventArgs e)
+        private void sendReadEnd(object sender, EventArgs e)
         {
             byte x;
             byte[] buffer = new byte[1];
