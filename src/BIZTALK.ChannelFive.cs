@@ -8,7 +8,6 @@ namespace QUADATIX
     {
         private void sendChFive(object sender, EventArgs e)
         {
-            // rf wifi payload
 
             byte[] rfPayLoad = new byte[20];
             rfPayLoad[0] = (byte)'W';
@@ -18,39 +17,39 @@ namespace QUADATIX
 
             if (dataGridView1[1, 4].Value != null && dataGridView1[1, 4].Value.ToString() != String.Empty)
             {
-                Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[1].Value, CultureInfo.InvariantCulture);
-                string xDoubleString = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", xDouble);
-                string xDoubleSRTING3 = xDoubleString.Replace(".", "");
-                if (xDoubleSRTING3.Length > 8) { throw new FormatException(xDoubleString + " MHz does not fit in a channel."); }
+                Double frequency = Convert.ToDouble(dataGridView1.Rows[4].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
 
-                char[] x1 = xDoubleSRTING3.ToCharArray(6, 2);
-                char[] x2 = xDoubleSRTING3.ToCharArray(4, 2);
-                char[] x3 = xDoubleSRTING3.ToCharArray(2, 2);
-                char[] x4 = xDoubleSRTING3.ToCharArray(0, 2);
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
-                byte[] bx1 = { System.Convert.ToByte(((x1[0] - '0') << 4) & 0xF0),
-                                           System.Convert.ToByte((x1[1] - '0') & 0x0F), 0 };
-                bx1[2] = (byte)(bx1[0] | bx1[1]);
-                byte[] bx2 = { System.Convert.ToByte(((x2[0] - '0') << 4) & 0xF0),
-                                           System.Convert.ToByte((x2[1] - '0') & 0x0F), 0 };
-                bx2[2] = (byte)(bx2[0] | bx2[1]);
-                byte[] bx3 = { System.Convert.ToByte(((x3[0] - '0') << 4) & 0xF0),
-                                           System.Convert.ToByte((x3[1] - '0') & 0x0F), 0 };
-                bx3[2] = (byte)(bx3[0] | bx3[1]);
-                byte[] bx4 = { System.Convert.ToByte(((x4[0] - '0') << 4) & 0xF0),
-                                           System.Convert.ToByte((x4[1] - '0') & 0x0F), 0 };
+                byte[] bcd1 = { System.Convert.ToByte(((pair1[0] - '0') << 4) & 0xF0),
+                                           System.Convert.ToByte((pair1[1] - '0') & 0x0F), 0 };
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
+                byte[] bcd2 = { System.Convert.ToByte(((pair2[0] - '0') << 4) & 0xF0),
+                                           System.Convert.ToByte((pair2[1] - '0') & 0x0F), 0 };
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
+                byte[] bcd3 = { System.Convert.ToByte(((pair3[0] - '0') << 4) & 0xF0),
+                                           System.Convert.ToByte((pair3[1] - '0') & 0x0F), 0 };
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
+                byte[] bcd4 = { System.Convert.ToByte(((pair4[0] - '0') << 4) & 0xF0),
+                                           System.Convert.ToByte((pair4[1] - '0') & 0x0F), 0 };
 
-                bx4[2] = (byte)(bx4[0] | bx4[1]);
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
-                rfPayLoad[4] = bx1[2];
-                rfPayLoad[5] = bx2[2];
-                rfPayLoad[6] = bx3[2];
-                rfPayLoad[7] = bx4[2];
+                rfPayLoad[4] = bcd1[2];
+                rfPayLoad[5] = bcd2[2];
+                rfPayLoad[6] = bcd3[2];
+                rfPayLoad[7] = bcd4[2];
 
-                rfPayLoad[8] = bx1[2];
-                rfPayLoad[9] = bx2[2];
-                rfPayLoad[10] = bx3[2];
-                rfPayLoad[11] = bx4[2];
+                rfPayLoad[8] = bcd1[2];
+                rfPayLoad[9] = bcd2[2];
+                rfPayLoad[10] = bcd3[2];
+                rfPayLoad[11] = bcd4[2];
             }
             else{
 
@@ -67,7 +66,6 @@ namespace QUADATIX
             }
 
 
-            // ch 5 rf ID
 
             if (dataGridView1[3, 4].Value != null && dataGridView1[3, 4].Value.ToString() != String.Empty)
             {
@@ -939,26 +937,26 @@ namespace QUADATIX
                 else
                 {
 
-                    Double xDouble = Convert.ToDouble(dataGridView1.Rows[4].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string xDoubleString = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", xDouble);
-                    string xDoubleSRTING3 = xDoubleString.Replace(".", "");
-                    int yDouble = int.Parse(xDoubleSRTING3);
-                    string xx = yDouble.ToString("X4");
-                    if (xx.Length > 4) { throw new FormatException(xDoubleString + " does not fit in a tone."); }
-                    string result1 = xx.Substring(2, 2);
-                    string result2 = xx.Substring(0, 2);
+                    Double hertz = Convert.ToDouble(dataGridView1.Rows[4].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
 
          
 
 
                 
-                    byte bresult1 = Convert.ToByte(result1, 16);
-                    byte bresult2 = Convert.ToByte(result2, 16);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
 
-                    rfPayLoad[12] = (byte)bresult1;
-                    rfPayLoad[13] = (byte)bresult2;
-                    rfPayLoad[14] = (byte)bresult1;
-                    rfPayLoad[15] = (byte)bresult2;
+                    rfPayLoad[12] = low;
+                    rfPayLoad[13] = high;
+                    rfPayLoad[14] = low;
+                    rfPayLoad[15] = high;
 
                 }
 

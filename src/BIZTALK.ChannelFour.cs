@@ -274,20 +274,20 @@ namespace QUADATIX
 				if (this.dataGridView1[3, 3].Value.ToString() == "526") { i[12] = 0x56; i[13] = 0x29; i[14] = 0x56; i[15] = 0x29; }
 				else
 				{
-					double ch4Bw = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);// bandwidth channel 4
-					string ch4Bws = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", ch4Bw);
-					string ch4Bwn = (ch4Bws.Replace(".", ""));
-					int ch4Bwni = int.Parse(ch4Bwn);
-					string ch4Bwsb = (ch4Bwni.ToString("X4"));
-					if (ch4Bwsb.Length > 4) { throw new FormatException(ch4Bws + " does not fit in a tone."); }
-					string ch4Bwb1 = (ch4Bwsb.Substring(2, 2)); //start from char[2] and take the next 2 chars
-					string ch4Bwb2 = (ch4Bwsb.Substring(0, 2)); //take char[0] and char[1]
-					byte ch4Bwb0 = Convert.ToByte(ch4Bwb1, 16); //convert hex character form char to byte
-					byte ch4Bwb22 = Convert.ToByte(ch4Bwb2, 16);// convert hex character form char to byte
-					i[12] = ch4Bwb0;
-					i[13] = ch4Bwb22;
-					i[14] = ch4Bwb0;
-					i[15] = ch4Bwb22;
+					double ch4Tone = System.Convert.ToDouble(dataGridView1.Rows[3].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);// tone channel 4
+					string ch4Tones = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", ch4Tone);
+					string ch4Tonen = (ch4Tones.Replace(".", ""));
+					int ch4Toneni = int.Parse(ch4Tonen);
+					string ch4ToneHex = (ch4Toneni.ToString("X4"));
+					if (ch4ToneHex.Length > 4) { throw new FormatException(ch4Tones + " does not fit in a tone."); }
+					string ch4ToneLowHex = (ch4ToneHex.Substring(2, 2)); //start from char[2] and take the next 2 chars
+					string ch4ToneHighHex = (ch4ToneHex.Substring(0, 2)); //take char[0] and char[1]
+					byte ch4ToneLow = Convert.ToByte(ch4ToneLowHex, 16); //convert hex character form char to byte
+					byte ch4ToneHigh = Convert.ToByte(ch4ToneHighHex, 16);// convert hex character form char to byte
+					i[12] = ch4ToneLow;
+					i[13] = ch4ToneHigh;
+					i[14] = ch4ToneLow;
+					i[15] = ch4ToneHigh;
 				}
 			}
 			else
@@ -298,7 +298,6 @@ namespace QUADATIX
 				i[15] = 0xff;
 			}
 
-			//Down DSP Channel Select ch4
 			i[16] = 0;
 			i[17] = 0x2f;
 			i[18] = 0xa0;

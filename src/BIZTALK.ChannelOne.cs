@@ -22,54 +22,54 @@ namespace QUADATIX
 				if ((dataGridView1[1, 0].Value != null) && (dataGridView1[1, 0].Value.ToString() != String.Empty))
 				{
 					{
-						#region AllReady
+						#region Frequency
 
-						double allData;
-						allData =  Convert.ToDouble(dataGridView1.Rows[0].Cells[1].Value, CultureInfo.InvariantCulture);
+						double frequency;
+						frequency =  Convert.ToDouble(dataGridView1.Rows[0].Cells[1].Value, CultureInfo.InvariantCulture);
 						
-						String Stringdata;
-						Stringdata = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", allData);
+						String formatted;
+						formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
 						
 						//소숫점은 필요없으니 제거
 
-						String tempData = Stringdata.Replace(".", "");
-						if (tempData.Length > 8) { throw new FormatException(Stringdata + " MHz does not fit in a channel."); }
+						String digits = formatted.Replace(".", "");
+						if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
 
-						char[] ch1 = tempData.ToCharArray(6, 2);
-						char[] ch2 = tempData.ToCharArray(4, 2);
-						char[] ch3 = tempData.ToCharArray(2, 2);
-						char[] ch4 = tempData.ToCharArray(0, 2);
+						char[] pair1 = digits.ToCharArray(6, 2);
+						char[] pair2 = digits.ToCharArray(4, 2);
+						char[] pair3 = digits.ToCharArray(2, 2);
+						char[] pair4 = digits.ToCharArray(0, 2);
 
-						var tempChPos = new byte[3];
-						tempChPos[0] = (byte)(((ch1[0] - '0') << 4) & 0xF0);
-						tempChPos[1] = (byte)((ch1[1] - '0') & 0x0F);
-						tempChPos[2] = (byte)(tempChPos[0] | tempChPos[1]);
+						var bcd1 = new byte[3];
+						bcd1[0] = (byte)(((pair1[0] - '0') << 4) & 0xF0);
+						bcd1[1] = (byte)((pair1[1] - '0') & 0x0F);
+						bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
-						var tempChSpe = new byte[3];
-						tempChSpe[0] = (byte)(((ch2[0] - '0') << 4) & 0xF0);
-						tempChSpe[1] = (byte)((ch2[1] - '0') & 0x0F);
-						tempChSpe[2] = (byte)(tempChSpe[0] | tempChSpe[1]);
+						var bcd2 = new byte[3];
+						bcd2[0] = (byte)(((pair2[0] - '0') << 4) & 0xF0);
+						bcd2[1] = (byte)((pair2[1] - '0') & 0x0F);
+						bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
-						var tempChAcc = new byte[3];
-						tempChAcc[0] = (byte)(((ch3[0] - '0') << 4) & 0xF0);
-						tempChAcc[1] = (byte)((ch3[1] - '0') & 0x0F);
-						tempChAcc[2] = (byte)(tempChAcc[0] | tempChAcc[1]);
+						var bcd3 = new byte[3];
+						bcd3[0] = (byte)(((pair3[0] - '0') << 4) & 0xF0);
+						bcd3[1] = (byte)((pair3[1] - '0') & 0x0F);
+						bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
-						var tempChDist = new byte[3];
-						tempChDist[0] = (byte)(((ch4[0] - '0') << 4) & 0xF0);
-						tempChDist[1] = (byte)((ch4[1] - '0') & 0x0F);
-						tempChDist[2] = (byte)(tempChDist[0] | tempChDist[1] );
+						var bcd4 = new byte[3];
+						bcd4[0] = (byte)(((pair4[0] - '0') << 4) & 0xF0);
+						bcd4[1] = (byte)((pair4[1] - '0') & 0x0F);
+						bcd4[2] = (byte)(bcd4[0] | bcd4[1] );
 
 						
-						data[4] = tempChPos[2];
-						data[5] = tempChSpe[2];
-						data[6] = tempChAcc[2];
-						data[7] = tempChDist[2];
+						data[4] = bcd1[2];
+						data[5] = bcd2[2];
+						data[6] = bcd3[2];
+						data[7] = bcd4[2];
 
-						data[8] = tempChPos[2];
-						data[9] = tempChSpe[2];
-						data[10] = tempChAcc[2];
-						data[11] = tempChDist[2];
+						data[8] = bcd1[2];
+						data[9] = bcd2[2];
+						data[10] = bcd3[2];
+						data[11] = bcd4[2];
 
 						#endregion   
 					}
@@ -90,7 +90,7 @@ namespace QUADATIX
 
 				if ((dataGridView1[3, 0].Value != null) && (dataGridView1[3, 0].Value.ToString() != String.Empty))
 				{
-					#region Obstical
+					#region Tone
 
 					if (dataGridView1[3, 0].Value.ToString() == "23")
 					{
@@ -844,28 +844,28 @@ namespace QUADATIX
 					else
 					{
 						{
-							double allData;
-							allData = Convert.ToDouble(dataGridView1.Rows[0].Cells[3].Value, CultureInfo.InvariantCulture);
-							String Stringdata;
-							Stringdata = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", allData);
-							String tempData = Stringdata.Replace(".", "");
-							int num;
-							num = int.Parse(tempData);
+							double hertz;
+							hertz = Convert.ToDouble(dataGridView1.Rows[0].Cells[3].Value, CultureInfo.InvariantCulture);
+							String formatted;
+							formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+							String digits = formatted.Replace(".", "");
+							int tenths;
+							tenths = int.Parse(digits);
 							String hex;
-							hex = num.ToString("X4");
-							if (hex.Length > 4) { throw new FormatException(Stringdata + " does not fit in a tone."); }
+							hex = tenths.ToString("X4");
+							if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
 
 
-							String ch1 = hex.Substring(2, 2);
-							String ch2 = hex.Substring(0, 2);
-							Byte by1, by2;
-							by1 = Convert.ToByte(ch1, 16);
-							by2 = Convert.ToByte(ch2, 16);
+							String lowHex = hex.Substring(2, 2);
+							String highHex = hex.Substring(0, 2);
+							Byte low, high;
+							low = Convert.ToByte(lowHex, 16);
+							high = Convert.ToByte(highHex, 16);
 
-							data[12] = by1;
-							data[13] = by2;
-							data[14] = by1;
-							data[15] = by2;
+							data[12] = low;
+							data[13] = high;
+							data[14] = low;
+							data[15] = high;
 
 						}
 					}

@@ -20,45 +20,45 @@ namespace QUADATIX
             if (dataGridView1[1, 5].Value != null && dataGridView1[1, 5].Value.ToString() != String.Empty)
             {
 
-                double rrr = Convert.ToDouble((dataGridView1.Rows[5].Cells[1].Value), CultureInfo.InvariantCulture);
+                double frequency = Convert.ToDouble((dataGridView1.Rows[5].Cells[1].Value), CultureInfo.InvariantCulture);
 
-                string rrs = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", rrr);
-                string rrs2 = rrs.Replace(".", "");
-                if (rrs2.Length > 8) { throw new FormatException(rrs + " MHz does not fit in a channel."); }
-                char[] rrr1 = rrs2.ToCharArray(6, 2);
-                char[] rrr2 = rrs2.ToCharArray(4, 2);
-                char[] rrr3 = rrs2.ToCharArray(2, 2);
-                char[] rrr4 = rrs2.ToCharArray(0, 2);
+                string formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
-                byte[] wei1 = new byte[3];
-                wei1[0] = (byte)(((rrr1[0] - 48) << 4) & 0xF0);
-                wei1[1] = (byte)((rrr1[1] - 48) & 0x0F);
-                wei1[2] = (byte)(wei1[0] | wei1[1]);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)(((pair1[0] - 48) << 4) & 0xF0);
+                bcd1[1] = (byte)((pair1[1] - 48) & 0x0F);
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
-                byte[] wei2 = new byte[3];
-                wei2[0] = (byte)(((rrr2[0] - 48) << 4) & 0xF0);
-                wei2[1] = (byte)((rrr2[1] - 48) & 0x0F);
-                wei2[2] = (byte)(wei2[0] | wei2[1]);
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)(((pair2[0] - 48) << 4) & 0xF0);
+                bcd2[1] = (byte)((pair2[1] - 48) & 0x0F);
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
-                byte[] wei3 = new byte[3];
-                wei3[0] = (byte)(((rrr3[0] - 48) << 4) & 0xF0);
-                wei3[1] = (byte)((rrr3[1] - 48) & 0x0F);
-                wei3[2] = (byte)(wei3[0] | wei3[1]);
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)(((pair3[0] - 48) << 4) & 0xF0);
+                bcd3[1] = (byte)((pair3[1] - 48) & 0x0F);
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
-                byte[] wei4 = new byte[3];
-                wei4[0] = (byte)(((rrr4[0] - 48) << 4) & 0xF0);
-                wei4[1] = (byte)((rrr4[1] - 48) & 0x0F);
-                wei4[2] = (byte)(wei4[0] | wei4[1]);
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)(((pair4[0] - 48) << 4) & 0xF0);
+                bcd4[1] = (byte)((pair4[1] - 48) & 0x0F);
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
 
-                TxBuffer[4] = wei1[2];
-                TxBuffer[5] = wei2[2];
-                TxBuffer[6] = wei3[2];
-                TxBuffer[7] = wei4[2];
-                TxBuffer[8] = wei1[2];
-                TxBuffer[9] = wei2[2];
-                TxBuffer[10] = wei3[2];
-                TxBuffer[11] = wei4[2];
+                TxBuffer[4] = bcd1[2];
+                TxBuffer[5] = bcd2[2];
+                TxBuffer[6] = bcd3[2];
+                TxBuffer[7] = bcd4[2];
+                TxBuffer[8] = bcd1[2];
+                TxBuffer[9] = bcd2[2];
+                TxBuffer[10] = bcd3[2];
+                TxBuffer[11] = bcd4[2];
             }
             else
             {
@@ -804,24 +804,24 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double rrr2 = Convert.ToDouble((dataGridView1.Rows[5].Cells[3].Value), CultureInfo.InvariantCulture);
+                    double hertz = Convert.ToDouble((dataGridView1.Rows[5].Cells[3].Value), CultureInfo.InvariantCulture);
 
-                    string rrs2 = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", rrr2);
-                    string rrs3 = rrs2.Replace(".", "");
+                    string formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
 
-                    int rrs4 = int.Parse(rrs3);
-                    string rrs5 = rrs4.ToString("X4");
-                    if (rrs5.Length > 4) { throw new FormatException(rrs2 + " does not fit in a tone."); }
-                    string rrs6 = rrs5.Substring(2, 2);
-                    string rrs7 = rrs5.Substring(0, 2);
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
 
-                    byte zoo3 = Convert.ToByte(rrs6, 16);
-                    byte zoo4 = Convert.ToByte(rrs7, 16);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
 
-                    TxBuffer[12] = zoo3;
-                    TxBuffer[13] = zoo4;
-                    TxBuffer[14] = zoo3;
-                    TxBuffer[15] = zoo4;
+                    TxBuffer[12] = low;
+                    TxBuffer[13] = high;
+                    TxBuffer[14] = low;
+                    TxBuffer[15] = high;
                 }
             }
             else

@@ -15,44 +15,44 @@ namespace QUADATIX
             temp[3] = 16;
             if ((dataGridView1[1, 2].Value != null) && (dataGridView1[1, 2].Value.ToString() != String.Empty))
             {
-                double tempd = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[1].Value, CultureInfo.InvariantCulture);
-                String formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", tempd);//倾斜角
-                string s = formatted.Replace(".", "");
-                if (s.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
-                char[] j3num = s.ToCharArray(6, 2);
-                char[] j2num = s.ToCharArray(4, 2);
-                char[] j1num = s.ToCharArray(2, 2);
-                char[] j0num = s.ToCharArray(0, 2);
+                double frequency = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[1].Value, CultureInfo.InvariantCulture);
+                String formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
-                byte[] angle0 = new byte[3];
-                angle0[0] = (byte)(((byte)(j3num[0] - 48) << 4) & 0xf0);//高四位
-                angle0[1] = (byte)((byte)(j3num[1] - 48) & 0x0f);//低四位
-                angle0[2] = (byte)(angle0[0] | angle0[1]);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)(((pair1[0] - 48) << 4) & 0xf0);//高四位
+                bcd1[1] = (byte)((pair1[1] - 48) & 0x0f);//低四位
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
-                byte[] angle1 = new byte[3];
-                angle1[0] = (byte)(((byte)(j2num[0] - 48) << 4) & 0xf0);//高四位
-                angle1[1] = (byte)((byte)(j2num[1] - 48) & 0x0f);//低四位
-                angle1[2] = (byte)(angle1[0] | angle1[1]);
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)(((pair2[0] - 48) << 4) & 0xf0);//高四位
+                bcd2[1] = (byte)((pair2[1] - 48) & 0x0f);//低四位
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
-                byte[] angle2 = new byte[3];
-                angle2[0] = (byte)(((byte)(j1num[0] - 48) << 4) & 0xf0);//高四位
-                angle2[1] = (byte)((byte)(j1num[1] - 48) & 0x0f);//低四位
-                angle2[2] = (byte)(angle2[0] | angle2[1]);
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)(((pair3[0] - 48) << 4) & 0xf0);//高四位
+                bcd3[1] = (byte)((pair3[1] - 48) & 0x0f);//低四位
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
-                byte[] angle3 = new byte[3];
-                angle3[0] = (byte)(((byte)(j0num[0] - 48) << 4) & 0xf0);//高四位
-                angle3[1] = (byte)((byte)(j0num[1] - 48) & 0x0f);//低四位
-                angle3[2] = (byte)(angle3[0] | angle3[1]);
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)(((pair4[0] - 48) << 4) & 0xf0);//高四位
+                bcd4[1] = (byte)((pair4[1] - 48) & 0x0f);//低四位
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
-                temp[4] = angle0[2];
-                temp[5] = angle1[2];
-                temp[6] = angle2[2];
-                temp[7] = angle3[2];
+                temp[4] = bcd1[2];
+                temp[5] = bcd2[2];
+                temp[6] = bcd3[2];
+                temp[7] = bcd4[2];
 
-                temp[8] = angle0[2];
-                temp[9] = angle1[2];
-                temp[10] = angle2[2];
-                temp[11] = angle3[2];
+                temp[8] = bcd1[2];
+                temp[9] = bcd2[2];
+                temp[10] = bcd3[2];
+                temp[11] = bcd4[2];
 
             }
             else
@@ -799,22 +799,22 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double d = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[3].Value, CultureInfo.InvariantCulture);
-                    String formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", d);//累积长度
-                    string ss = formatted.Replace(".", "");
-                    int tic = int.Parse(ss);
-                    string ticString = tic.ToString("X4");
-                    if (ticString.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    double hertz = Convert.ToDouble(this.dataGridView1.Rows[2].Cells[3].Value, CultureInfo.InvariantCulture);
+                    String formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
 
-                    string tici1 = ticString.Substring(2, 2);
-                    string tici0 = ticString.Substring(0, 2);
-                    byte bytei1 = Convert.ToByte(tici1, 16);
-                    byte bytei0 = Convert.ToByte(tici0, 16);
-                    temp[12] = bytei1;
-                    temp[13] = bytei0;
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
+                    temp[12] = low;
+                    temp[13] = high;
 
-                    temp[14] = bytei1;
-                    temp[15] = bytei0;
+                    temp[14] = low;
+                    temp[15] = high;
                 }
             }
             else

@@ -10,10 +10,10 @@ namespace QUADATIX
         private void sendChTwo(System.Object sender, EventArgs e)
         {
             byte[] DataByte = new byte[20];
-            double dataFindDecPointError;
-            String numberString;       
-            string Convert;
-            char[] SubStr;
+            double value;
+            String formatted;       
+            string digits;
+            char[] pair;
             //Channel 2
             DataByte[0] = 0x57;
             DataByte[1] = 0;
@@ -21,42 +21,42 @@ namespace QUADATIX
             DataByte[3] = 0x10;
             if (!(dataGridView1[1, 1].Value == null || dataGridView1[1, 1].Value.ToString() == String.Empty))
             {
-                dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[1].Value, CultureInfo.InvariantCulture);
-                numberString = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", dataFindDecPointError);
-                Convert = numberString.Replace(".", "");
-                if (Convert.Length > 8) { throw new FormatException(numberString + " MHz does not fit in a channel."); }
-                SubStr = Convert.ToCharArray(6, 2);
-                byte[] Ten_Thousand = new byte[3];
-                Ten_Thousand[0] =(byte)(((SubStr[0]-48) << 4) & 0xF0);
-                Ten_Thousand[1] =(byte)(((SubStr[1]-48) ) & 0x0F);
-               Ten_Thousand[2] = (byte)(Ten_Thousand[0] | Ten_Thousand[1]);
-               DataByte[4] = (byte)Ten_Thousand[2];
+                value = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[1].Value, CultureInfo.InvariantCulture);
+                formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", value);
+                digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                pair = digits.ToCharArray(6, 2);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] =(byte)(((pair[0]-48) << 4) & 0xF0);
+                bcd1[1] =(byte)(((pair[1]-48) ) & 0x0F);
+               bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
+               DataByte[4] = bcd1[2];
 
-                SubStr = Convert.ToCharArray(4, 2);
-                byte[] Thousand = new byte[3];
-                Thousand[0] = (byte)(((SubStr[0]-48) << 4) & 0xF0);
-                Thousand[1] =(byte)(((SubStr[1]-48)) & 0x0F);
-                Thousand[2] =(byte)( Thousand[0] | Thousand[1]);
-                DataByte[5] = (byte)Thousand[2];
+                pair = digits.ToCharArray(4, 2);
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)(((pair[0]-48) << 4) & 0xF0);
+                bcd2[1] =(byte)(((pair[1]-48)) & 0x0F);
+                bcd2[2] =(byte)( bcd2[0] | bcd2[1]);
+                DataByte[5] = bcd2[2];
 
-                SubStr = Convert.ToCharArray(2, 2);
-                byte[] Hundred = new byte[3];
-                Hundred[0] = (byte)(((SubStr[0]-48) << 4) & 0xF0);
-               Hundred[1] =(byte)(((SubStr[1] -48)) & 0x0F);
-               Hundred[2] =(byte)( Hundred[0] | Hundred[1]);
-               DataByte[6] = (byte)Hundred[2];
+                pair = digits.ToCharArray(2, 2);
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)(((pair[0]-48) << 4) & 0xF0);
+               bcd3[1] =(byte)(((pair[1] -48)) & 0x0F);
+               bcd3[2] =(byte)( bcd3[0] | bcd3[1]);
+               DataByte[6] = bcd3[2];
 
-               SubStr = Convert.ToCharArray(0, 2);
-               byte[] Ten = new byte[3];
-               Ten[0] =(byte)( ((SubStr[0]-48) << 4) & 0xF0);
-               Ten[1] =(byte)(((SubStr[1]-48)) & 0x0F);
-               Ten[2] =(byte)( Ten[0] | Ten[1]);
-               DataByte[7] = (byte)Ten[2];
+               pair = digits.ToCharArray(0, 2);
+               byte[] bcd4 = new byte[3];
+               bcd4[0] =(byte)( ((pair[0]-48) << 4) & 0xF0);
+               bcd4[1] =(byte)(((pair[1]-48)) & 0x0F);
+               bcd4[2] =(byte)( bcd4[0] | bcd4[1]);
+               DataByte[7] = bcd4[2];
 
-               DataByte[8] = (byte)Ten_Thousand[2];
-               DataByte[9] = (byte)Thousand[2];
-               DataByte[10] = (byte)Hundred[2];
-               DataByte[11] = (byte)Ten[2];
+               DataByte[8] = bcd1[2];
+               DataByte[9] = bcd2[2];
+               DataByte[10] = bcd3[2];
+               DataByte[11] = bcd4[2];
             }
             else
             {
@@ -803,20 +803,20 @@ namespace QUADATIX
                     DataByte[15] = 0x29;
                 }
                 else{
-                    dataFindDecPointError = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[3].Value, CultureInfo.InvariantCulture);
-                    numberString = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", dataFindDecPointError);
-                    Convert = numberString.Replace(".", "");
-                    int result = int.Parse(Convert);
-                   var hexResult =(result.ToString("X4"));
-                    if (hexResult.Length > 4) { throw new FormatException(numberString + " does not fit in a tone."); }
-                   var lowHex=hexResult.Substring(2,2);
-                    var highHex=hexResult.Substring(0,2);
-                    byte ByteOne = System.Convert.ToByte(lowHex,16);
-                    byte ByteTwo =System.Convert.ToByte(highHex,16);
-                    DataByte[12] =ByteOne;
-                    DataByte[13] = ByteTwo;
-                    DataByte[14] = ByteOne;
-                    DataByte[15]= ByteTwo;
+                    value = System.Convert.ToDouble(dataGridView1.Rows[1].Cells[3].Value, CultureInfo.InvariantCulture);
+                    formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", value);
+                    digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                   var hex =(tenths.ToString("X4"));
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                   var lowHex=hex.Substring(2,2);
+                    var highHex=hex.Substring(0,2);
+                    byte low = System.Convert.ToByte(lowHex,16);
+                    byte high =System.Convert.ToByte(highHex,16);
+                    DataByte[12] =low;
+                    DataByte[13] = high;
+                    DataByte[14] = low;
+                    DataByte[15]= high;
                      }
                 }
                            
