@@ -19,46 +19,46 @@ namespace QUADATIX
 
             if (dataGridView1[1, 10].Value != null && dataGridView1[1, 10].Value.ToString() != String.Empty)
             {
-                double est = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[1].Value, CultureInfo.InvariantCulture);
-                string est1 = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", est);
+                double frequency = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
 
                 /* Now we remove the period */
-                string est2 = est1.Replace(".", "");
-                if (est2.Length > 8) { throw new FormatException(est1 + " MHz does not fit in a channel."); }
-                char[] ch1 = est2.ToCharArray(6, 2);
-                char[] ch2 = est2.ToCharArray(4, 2);
-                char[] ch3 = est2.ToCharArray(2, 2);
-                char[] ch4 = est2.ToCharArray(0, 2);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
                 /* Now make a Byte from this BCD string*/
 
-                Byte[] by5 = new Byte[3];
-                by5[0] = Convert.ToByte(((ch1[0] - 48) << 4) & 0xf0);
-                by5[1] = Convert.ToByte((ch1[1] - 48) & 0x0f);
-                by5[2] = Convert.ToByte((by5[0] | by5[1]));
+                Byte[] bcd1 = new Byte[3];
+                bcd1[0] = Convert.ToByte(((pair1[0] - 48) << 4) & 0xf0);
+                bcd1[1] = Convert.ToByte((pair1[1] - 48) & 0x0f);
+                bcd1[2] = Convert.ToByte((bcd1[0] | bcd1[1]));
 
-                Byte[] by6 = new Byte[3];
-                by6[0] = Convert.ToByte(((ch2[0] - 48) << 4) & 0xf0);
-                by6[1] = Convert.ToByte((ch2[1] - 48) & 0x0f);
-                by6[2] = Convert.ToByte((by6[0] | by6[1]));
+                Byte[] bcd2 = new Byte[3];
+                bcd2[0] = Convert.ToByte(((pair2[0] - 48) << 4) & 0xf0);
+                bcd2[1] = Convert.ToByte((pair2[1] - 48) & 0x0f);
+                bcd2[2] = Convert.ToByte((bcd2[0] | bcd2[1]));
 
-                Byte[] by7 = new Byte[3];
-                by7[0] = Convert.ToByte(((ch3[0] - 48) << 4) & 0xf0);
-                by7[1] = Convert.ToByte((ch3[1] - 48) & 0x0f);
-                by7[2] = Convert.ToByte((by7[0] | by7[1]));
+                Byte[] bcd3 = new Byte[3];
+                bcd3[0] = Convert.ToByte(((pair3[0] - 48) << 4) & 0xf0);
+                bcd3[1] = Convert.ToByte((pair3[1] - 48) & 0x0f);
+                bcd3[2] = Convert.ToByte((bcd3[0] | bcd3[1]));
 
-                Byte[] by8 = new Byte[3];
-                by8[0] = Convert.ToByte(((ch4[0] - 48) << 4) & 0xf0);
-                by8[1] = Convert.ToByte((ch4[1] - 48) & 0x0f);
-                by8[2] = Convert.ToByte((by8[0] | by8[1]));
+                Byte[] bcd4 = new Byte[3];
+                bcd4[0] = Convert.ToByte(((pair4[0] - 48) << 4) & 0xf0);
+                bcd4[1] = Convert.ToByte((pair4[1] - 48) & 0x0f);
+                bcd4[2] = Convert.ToByte((bcd4[0] | bcd4[1]));
 
-                byteData[4] = by5[2];
-                byteData[5] = by6[2];
-                byteData[6] = by7[2];
-                byteData[7] = by8[2];
-                byteData[8] = by5[2];
-                byteData[9] = by6[2];
-                byteData[10] = by7[2];
-                byteData[11] = by8[2];
+                byteData[4] = bcd1[2];
+                byteData[5] = bcd2[2];
+                byteData[6] = bcd3[2];
+                byteData[7] = bcd4[2];
+                byteData[8] = bcd1[2];
+                byteData[9] = bcd2[2];
+                byteData[10] = bcd3[2];
+                byteData[11] = bcd4[2];
 
             }
             else
@@ -311,23 +311,23 @@ namespace QUADATIX
                 { byteData[12] = 0x56; byteData[13] = 0x29; byteData[14] = 0x56; byteData[15] = 0x29; }
                 else
                 {
-                    double ad = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string ae = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", ad);
-                    string af = ae.Replace(".", "");
-                    int ag = int.Parse(af);
+                    double hertz = System.Convert.ToDouble(dataGridView1.Rows[10].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
                     /* Convert to hex */
-                    string hx = ag.ToString("X4");
-                    if (hx.Length > 4) { throw new FormatException(ae + " does not fit in a tone."); }
-                    string by23 = hx.Substring(2, 2);
-                    string by45 = hx.Substring(0, 2);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
                     /* Now to Bytes */
-                    Byte b1 = Convert.ToByte(by23, 16);
-                    Byte b2 = Convert.ToByte(by45, 16);
+                    Byte low = Convert.ToByte(lowHex, 16);
+                    Byte high = Convert.ToByte(highHex, 16);
 
-                    byteData[12] = b1;
-                    byteData[13] = b2;
-                    byteData[14] = b1;
-                    byteData[15] = b2;
+                    byteData[12] = low;
+                    byteData[13] = high;
+                    byteData[14] = low;
+                    byteData[15] = high;
                 }
             }
             else

@@ -44,64 +44,64 @@ namespace QUADATIX
             {
 
                 //Frequency R
-                double Value_F = Convert.ToDouble(dataGridView1.Rows[8].Cells[1].Value, CultureInfo.InvariantCulture);
+                double frequency = Convert.ToDouble(dataGridView1.Rows[8].Cells[1].Value, CultureInfo.InvariantCulture);
                 // Three integer and five decimal digits, dot-separated in any culture, with any
                 // further decimals rounded. For example, 462.5625 becomes 462.56250, and once the
                 // point is removed it becomes 46256250; 64.55 gives 06455000. A value of 1000 or
                 // more, or below zero, has no eight-digit form and stops the write.
-                string Value_R1 = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Value_F);
-                string Value_R2 = Value_R1.Replace(".", "");
-                if (Value_R2.Length > 8) { throw new FormatException(Value_R1 + " MHz does not fit in a channel."); }
+                string formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
 
                 // Pairs are taken from the end of the digit string backward, so the last pair goes
                 // first into the packet. For 46256250 the pairs, in send order, are 50, 62, 25 and
                 // 46.
-                char[] Char_R2 = Value_R2.ToCharArray(6, 2);
-                char[] Char_R1 = Value_R2.ToCharArray(4, 2);
-                char[] Char_R = Value_R2.ToCharArray(2, 2);
-                char[] Char_r = Value_R2.ToCharArray(0, 2);
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
                 // Each pair becomes one packed BCD byte. The first digit goes into the high nibble
                 // and the second into the low nibble, and element 2 holds their OR. Elements 0 and
                 // 1 are only scratch values. For the pair 50 this gives 0x50 | 0x00 = 0x50.
-                byte[] TxdR2 = new byte[3];
+                byte[] bcd1 = new byte[3];
                 // Subtracting 0x30 turns an ASCII digit into its value 0-9, and the masks keep
                 // each result inside its own nibble before the OR.
-                TxdR2[0] = (byte)(((Char_R2[0] - 0x30) << 4) & 0xf0);
-                TxdR2[1] = (byte)((Char_R2[1] - 0x30) & 0x0f);
-                TxdR2[2] = ((byte)(TxdR2[0] | TxdR2[1]));
+                bcd1[0] = (byte)(((pair1[0] - 0x30) << 4) & 0xf0);
+                bcd1[1] = (byte)((pair1[1] - 0x30) & 0x0f);
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
                 // The same packing is applied to digits 4-5; in the example, 62 becomes 0x62.
-                byte[] TxdR1 = new byte[3];
-                TxdR1[0] = (byte)(((Char_R1[0] - 0x30) << 4) & 0xf0);
-                TxdR1[1] = (byte)((Char_R1[1] - 0x30) & 0x0f);
-                TxdR1[2] = ((byte)(TxdR1[0] | TxdR1[1]));
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)(((pair2[0] - 0x30) << 4) & 0xf0);
+                bcd2[1] = (byte)((pair2[1] - 0x30) & 0x0f);
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
                 // Digits 2-3 are packed the same way; 25 becomes 0x25.
-                byte[] TxdR = new byte[3];
-                TxdR[0] = (byte)(((Char_R[0] - 0x30) << 4) & 0xf0);
-                TxdR[1] = (byte)((Char_R[1] - 0x30) & 0x0f);
-                TxdR[2] = ((byte)(TxdR[0] | TxdR[1]));
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)(((pair3[0] - 0x30) << 4) & 0xf0);
+                bcd3[1] = (byte)((pair3[1] - 0x30) & 0x0f);
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
                 // Digits 0-1 are the most significant pair; 46 becomes 0x46 and is sent last.
-                byte[] Txdr = new byte[3];
-                Txdr[0] = (byte)(((Char_r[0] - 0x30) << 4) & 0xf0);
-                Txdr[1] = (byte)((Char_r[1] - 0x30) & 0x0f);
-                Txdr[2] = ((byte)(Txdr[0] | Txdr[1]));
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)(((pair4[0] - 0x30) << 4) & 0xf0);
+                bcd4[1] = (byte)((pair4[1] - 0x30) & 0x0f);
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
                 // Bytes 4-7 carry the frequency least significant pair first, so 462.5625 is sent
                 // as 50 62 25 46.
-                B_TXD99[4] = TxdR2[2];
-                B_TXD99[5] = TxdR1[2];
-                B_TXD99[6] = TxdR[2];
-                B_TXD99[7] = Txdr[2];
+                B_TXD99[4] = bcd1[2];
+                B_TXD99[5] = bcd2[2];
+                B_TXD99[6] = bcd3[2];
+                B_TXD99[7] = bcd4[2];
 
                 // Bytes 8-11 repeat bytes 4-7 exactly, so both four-byte fields always hold the
                 // same frequency.
-                B_TXD99[8] = TxdR2[2];
-                B_TXD99[9] = TxdR1[2];
-                B_TXD99[10] = TxdR[2];
-                B_TXD99[11] = Txdr[2];
+                B_TXD99[8] = bcd1[2];
+                B_TXD99[9] = bcd2[2];
+                B_TXD99[10] = bcd3[2];
+                B_TXD99[11] = bcd4[2];
             }
             else
             {
@@ -233,31 +233,31 @@ namespace QUADATIX
                 else if (dataGridView1[3, 8].Value.ToString() == "526") { B_TXD99[12] = 0x56; B_TXD99[13] = 0x29; B_TXD99[14] = 0x56; B_TXD99[15] = 0x29; }
                 else
                 {
-                    double Value_p1 = Convert.ToDouble(dataGridView1.Rows[8].Cells[3].Value, CultureInfo.InvariantCulture);
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[8].Cells[3].Value, CultureInfo.InvariantCulture);
                     // The value is rounded to one decimal and the point is then removed, turning
                     // it into tenths: 67 becomes 67.0, then 670.
-                    string Value_p2 = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", Value_p1);
-                    string Value_p = Value_p2.Replace(".", "");
-                    int Value_pp = int.Parse(Value_p);
+                    string formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
                     // The tenths are written as four uppercase hex digits, so 670 is 0x29E and
-                    // Value_P is 029E. A negative value or one above 6553.5 stops the write.
-                    string Value_P = Value_pp.ToString("X4");
-                    if (Value_P.Length > 4) { throw new FormatException(Value_p2 + " does not fit in a tone."); }
+                    // hex is 029E. A negative value or one above 6553.5 stops the write.
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
                     // Hex digits 2-3 become the low byte and digits 0-1 the high byte.
-                    string Value_p3 = Value_P.Substring(2, 2);
-                    string Value_P4 = Value_P.Substring(0, 2);
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
 
                     // Both strings are parsed as base 16, so 9E gives 0x9E and 02 gives 0x02.
-                    byte pp1 = Convert.ToByte(Value_p3, 16);
-                    byte pp2 = Convert.ToByte(Value_P4, 16);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
 
                     // The low byte goes first, then the high byte, in the same order as the listed
                     // codes. So 67 is sent as 9E 02 9E 02.
-                    B_TXD99[12] = pp1;
-                    B_TXD99[13] = pp2;
+                    B_TXD99[12] = low;
+                    B_TXD99[13] = high;
 
-                    B_TXD99[14] = pp1; 
-                    B_TXD99[15] = pp2; 
+                    B_TXD99[14] = low; 
+                    B_TXD99[15] = high; 
                 }
             }
             else

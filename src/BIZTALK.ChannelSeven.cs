@@ -33,21 +33,21 @@ namespace QUADATIX
             // 0xFF filler instead of a frequency.
             if (dataGridView1[1, 6].Value != null && dataGridView1[1, 6].Value.ToString() != String.Empty)
             {
-                double Bod = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[1].Value, CultureInfo.InvariantCulture);
+                double frequency = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[1].Value, CultureInfo.InvariantCulture);
                 // Three integer and five fixed decimal digits, dot-separated in any culture. For
                 // example, 446.00625 becomes "446.00625" and 64.55 becomes "064.55000", and
                 // anything past the fifth decimal is rounded.
-                string str = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", Bod);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
                 // Removing the point leaves "44600625". A value of 1000 or more, or below zero,
                 // has no eight-digit form, so it stops the write with a message.
-                string s = str.Replace(".", "");
-                if (s.Length > 8) { throw new FormatException(str + " MHz does not fit in a channel."); }
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
                 // Splits the eight digits into pairs counted from the right: for "44600625",
-                // ch5 = "25", ch4 = "06", ch3 = "60" and ch2 = "44".
-                char[] ch5 = s.ToCharArray(6, 2);
-                char[] ch4 = s.ToCharArray(4, 2);
-                char[] ch3 = s.ToCharArray(2, 2);
-                char[] ch2 = s.ToCharArray(0, 2);
+                // pair1 = "25", pair2 = "06", pair3 = "60" and pair4 = "44".
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
                 //Преобразование в BCD
                 Byte[] msresults1 = new Byte[3];
                 Byte[] lsresults1 = new Byte[3];
@@ -55,28 +55,28 @@ namespace QUADATIX
                 // shifted into the high nibble and masked with 240, and the second minus 48 is
                 // masked to the low nibble with 15. For "25" that gives 0x20 + 0x05 = 0x25. Only
                 // the slots named here in each three-element scratch array are used.
-                msresults1[0] = (Byte)((((System.Int16)ch5[0] - 48) << 4) & 240);
-                lsresults1[1] = (Byte)(((System.Int16)ch5[1] - 48) & 15);
+                msresults1[0] = (Byte)(((pair1[0] - 48) << 4) & 240);
+                lsresults1[1] = (Byte)((pair1[1] - 48) & 15);
                 // Adding acts like OR here because the high part has a zero low nibble and the low
                 // part has a zero high nibble, so no carry can occur.
                 msresults1[2] = (Byte)(msresults1[0] + lsresults1[1]);
                 Byte[] msresults2 = new Byte[3];
                 Byte[] lsresults2 = new Byte[3];
-                msresults2[0] = (Byte)((((System.Int16)ch4[0] - 48) << 4) & 240);
-                lsresults2[1] = (Byte)(((System.Int16)ch4[1] - 48) & 15);
-                // Same packing for ch4; "06" gives 0x00 + 0x06 = 0x06.
+                msresults2[0] = (Byte)(((pair2[0] - 48) << 4) & 240);
+                lsresults2[1] = (Byte)((pair2[1] - 48) & 15);
+                // Same packing for pair2; "06" gives 0x00 + 0x06 = 0x06.
                 msresults2[2] = (Byte)(msresults2[0] + lsresults2[1]);
                 Byte[] msresults3 = new Byte[3];
                 Byte[] lsresults3 = new Byte[3];
-                msresults3[0] = (Byte)((((System.Int16)ch3[0] - 48) << 4) & 240);
-                lsresults3[1] = (Byte)(((System.Int16)ch3[1] - 48) & 15);
-                // Same packing for ch3; "60" gives 0x60 + 0x00 = 0x60.
+                msresults3[0] = (Byte)(((pair3[0] - 48) << 4) & 240);
+                lsresults3[1] = (Byte)((pair3[1] - 48) & 15);
+                // Same packing for pair3; "60" gives 0x60 + 0x00 = 0x60.
                 msresults3[2] = (Byte)(msresults3[0] + lsresults3[1]);
                 Byte[] msresults4 = new Byte[3];
                 Byte[] lsresults4 = new Byte[3];
-                msresults4[0] = (Byte)((((System.Int16)ch2[0] - 48) << 4) & 240);
-                lsresults4[1] = (Byte)(((System.Int16)ch2[1] - 48) & 15);
-                // Same packing for ch2, the leading pair; "44" gives 0x40 + 0x04 = 0x44.
+                msresults4[0] = (Byte)(((pair4[0] - 48) << 4) & 240);
+                lsresults4[1] = (Byte)((pair4[1] - 48) & 15);
+                // Same packing for pair4, the leading pair; "44" gives 0x40 + 0x04 = 0x44.
                 msresults4[2] = (Byte)(msresults4[0] + lsresults4[1]);
 
                 // Bytes 4–7 take the BCD pairs least significant first, so 446.00625 is sent as
@@ -223,34 +223,34 @@ namespace QUADATIX
                     // Any text not in the chain is parsed as a decimal tone with a dot, for
                     // example 88.5, in any culture. Non-numeric text throws here, outside the try
                     // block.
-                    double val = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[3].Value, CultureInfo.InvariantCulture);
+                    double hertz = Convert.ToDouble(this.dataGridView1.Rows[6].Cells[3].Value, CultureInfo.InvariantCulture);
                     // One decimal is kept and the rest is rounded, so 88.5 stays "88.5" and 67
                     // becomes "67.0".
-                    string str = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", val);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
                     // Dropping the point gives the tone in tenths: "88.5" becomes "885" and "67.0"
                     // becomes "670".
-                    string s = str.Replace(".", "");
+                    string digits = formatted.Replace(".", "");
                     // int.Parse needs plain digits here. The resulting number is sent in binary
                     // below, not in BCD.
-                    int iBcdhex = int.Parse(s);
+                    int tenths = int.Parse(digits);
                     // Four hex digits, zero-padded: 885 becomes "0375" and 670 becomes "029E". A
                     // negative tone or one above 6553.5 has no four-digit form and stops the write.
-                    String hex = iBcdhex.ToString("X4");
-                    if (hex.Length > 4) { throw new FormatException(str + " does not fit in a tone."); }
+                    String hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
                     // The last two hex digits form the low byte ("75") and the first two form the
                     // high byte ("03").
-                    string hexByte0 = hex.Substring(2, 2);
-                    string hexByte1 = hex.Substring(0, 2);
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
                     // Base-16 parsing turns "75" into 0x75 and "03" into 0x03, so 885 is sent low
                     // byte first as 0x75 0x03.
-                    Byte fstByte = Convert.ToByte(hexByte0, 16);
-                    Byte scdByte = Convert.ToByte(hexByte1, 16);
+                    Byte low = Convert.ToByte(lowHex, 16);
+                    Byte high = Convert.ToByte(highHex, 16);
                     // Bytes 12–13 and 14–15 get the same low/high pair, the same layout the lookup
                     // branches use.
-                    txbuf[12] = fstByte;
-                    txbuf[13] = scdByte;
-                    txbuf[14] = fstByte;
-                    txbuf[15] = scdByte;
+                    txbuf[12] = low;
+                    txbuf[13] = high;
+                    txbuf[14] = low;
+                    txbuf[15] = high;
                 }
             }
             else

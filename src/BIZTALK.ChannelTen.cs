@@ -16,51 +16,51 @@ namespace QUADATIX
             Serial_Data[2] = 0xa0;
             Serial_Data[3] = 0x10;
 
-            //throttle
+            //frequency
             if (dataGridView1[1, 9].Value != null && dataGridView1[1, 9].Value.ToString() != string.Empty)
             {
-                double D_check2 = Convert.ToDouble(dataGridView1.Rows[9].Cells[1].Value, CultureInfo.InvariantCulture);
-                string S_check = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", D_check2);
-                string S_check2 = S_check.Replace(".", "");
-                if (S_check2.Length > 8) { throw new FormatException(S_check + " MHz does not fit in a channel."); }
+                double frequency = Convert.ToDouble(dataGridView1.Rows[9].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
 
-                char[] C_check = S_check2.ToCharArray(6, 2);
+                char[] pair1 = digits.ToCharArray(6, 2);
 
-                char[] C_check2 = S_check2.ToCharArray(4, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
 
-                char[] C_check3 = S_check2.ToCharArray(2, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
 
-                char[] C_check4 = S_check2.ToCharArray(0, 2);
-                byte[] c_data12 = new byte[] { (byte)C_check[0],(byte)C_check[1] };
-                c_data12[0] = (byte)(((c_data12[0] - 0x30) << 4) & 0xf0);
-                c_data12[1] = (byte)((c_data12[1] - 0x30) & 0x0f);
-                byte c_data22 = (byte)(c_data12[0] | c_data12[1]);
+                char[] pair4 = digits.ToCharArray(0, 2);
+                byte[] nibbles1 = new byte[] { (byte)pair1[0],(byte)pair1[1] };
+                nibbles1[0] = (byte)(((nibbles1[0] - 0x30) << 4) & 0xf0);
+                nibbles1[1] = (byte)((nibbles1[1] - 0x30) & 0x0f);
+                byte bcd1 = (byte)(nibbles1[0] | nibbles1[1]);
 
-                byte[] c_data13 = new byte[] { (byte)C_check2[0], (byte)C_check2[1] };
-                c_data13[0] = (byte)(((c_data13[0] - 0x30) << 4) & 0xf0);
-                c_data13[1] = (byte)((c_data13[1] - 0x30) & 0x0f);
-                byte c_data23 = (byte)(c_data13[0] | c_data13[1]);
+                byte[] nibbles2 = new byte[] { (byte)pair2[0], (byte)pair2[1] };
+                nibbles2[0] = (byte)(((nibbles2[0] - 0x30) << 4) & 0xf0);
+                nibbles2[1] = (byte)((nibbles2[1] - 0x30) & 0x0f);
+                byte bcd2 = (byte)(nibbles2[0] | nibbles2[1]);
 
-                byte[] c_data14 = new byte[] { (byte)C_check3[0], (byte)C_check3[1] };
-                c_data14[0] = (byte)(((c_data14[0] - 0x30) << 4) & 0xf0);
-                c_data14[1] = (byte)((c_data14[1] - 0x30) & 0x0f);
-                byte c_data24 = (byte)(c_data14[0] | c_data14[1]);
+                byte[] nibbles3 = new byte[] { (byte)pair3[0], (byte)pair3[1] };
+                nibbles3[0] = (byte)(((nibbles3[0] - 0x30) << 4) & 0xf0);
+                nibbles3[1] = (byte)((nibbles3[1] - 0x30) & 0x0f);
+                byte bcd3 = (byte)(nibbles3[0] | nibbles3[1]);
 
-                byte[] c_data15 = new byte[] { (byte)C_check4[0], (byte)C_check4[1] };
-                c_data15[0] = (byte)(((c_data15[0] - 0x30) << 4) & 0xf0);
-                c_data15[1] = (byte)((c_data15[1] - 0x30) & 0x0f);
-                byte c_data25 = (byte)(c_data15[0] | c_data15[1]);
+                byte[] nibbles4 = new byte[] { (byte)pair4[0], (byte)pair4[1] };
+                nibbles4[0] = (byte)(((nibbles4[0] - 0x30) << 4) & 0xf0);
+                nibbles4[1] = (byte)((nibbles4[1] - 0x30) & 0x0f);
+                byte bcd4 = (byte)(nibbles4[0] | nibbles4[1]);
 
-                Serial_Data[4] = c_data22;
-                Serial_Data[5] = c_data23;
-                Serial_Data[6] = c_data24;
-                Serial_Data[7] = c_data25;
-                Serial_Data[8] = c_data22;
-                Serial_Data[9] = c_data23;
-                Serial_Data[10] = c_data24;
-                Serial_Data[11] = c_data25;
+                Serial_Data[4] = bcd1;
+                Serial_Data[5] = bcd2;
+                Serial_Data[6] = bcd3;
+                Serial_Data[7] = bcd4;
+                Serial_Data[8] = bcd1;
+                Serial_Data[9] = bcd2;
+                Serial_Data[10] = bcd3;
+                Serial_Data[11] = bcd4;
             }
-            else //增加了油門顯示為無效的情況
+            else
             {
                 Serial_Data[4] = 0xFF;
                 Serial_Data[5] = 0xFF;
@@ -72,7 +72,7 @@ namespace QUADATIX
                 Serial_Data[11] = 0xFF;
             }
 
-            //distance
+            //tone
             if (dataGridView1[3, 9].Value != null && dataGridView1[3, 9].Value.ToString() != string.Empty)
             {
                 if (dataGridView1[3, 9].Value.ToString() == "23")
@@ -806,24 +806,24 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double D_check3 = Convert.ToDouble(dataGridView1.Rows[9].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string S_check5 = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", D_check3);
-                    string S_check6 = S_check5.Replace(".", "");
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[9].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
 
-                    int D_check4 = int.Parse(S_check6);
-                    string S_check7 = D_check4.ToString("X4");
-                    if (S_check7.Length > 4) { throw new FormatException(S_check5 + " does not fit in a tone."); }
-                    string S_check8 = S_check7.Substring(2, 2);
-                    string S_check9 = S_check7.Substring(0, 2);
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
 
 
-                    byte bytA = Convert.ToByte(S_check8, 16);
-                    byte bytA2 = Convert.ToByte(S_check9, 16);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
 
-                    Serial_Data[12] = bytA;
-                    Serial_Data[13] = bytA2;
-                    Serial_Data[14] = bytA;
-                    Serial_Data[15] = bytA2;
+                    Serial_Data[12] = low;
+                    Serial_Data[13] = high;
+                    Serial_Data[14] = low;
+                    Serial_Data[15] = high;
                 }
             }
             else

@@ -13,53 +13,53 @@ namespace QUADATIX
             buffer[2] = 0xC0;
             buffer[3] = 0x10;
 
-            if ((dataGridView1[1, 11].Value != null) && (dataGridView1[1, 11].Value.ToString() != string.Empty))       //PD STOP 
+            if ((dataGridView1[1, 11].Value != null) && (dataGridView1[1, 11].Value.ToString() != string.Empty))
             {
 
-                string sPacket;
-                double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[1].Value, CultureInfo.InvariantCulture);
-                sPacket = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", pkv);
-                char[] cPD1000rg;
-                char[] cPD100rg;
-                char[] cPD10rg;
-                char[] cPD1rg;
+                string text;
+                double frequency = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[1].Value, CultureInfo.InvariantCulture);
+                text = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                char[] pair1;
+                char[] pair2;
+                char[] pair3;
+                char[] pair4;
 
-                if (sPacket.Length > 9) { throw new System.FormatException(sPacket + " MHz does not fit in a channel."); }
-                sPacket = sPacket.Replace(".", "");
-                cPD1000rg = sPacket.ToCharArray(6, 2);
-                cPD100rg = sPacket.ToCharArray(4, 2);
-                cPD10rg = sPacket.ToCharArray(2, 2);
-                cPD1rg = sPacket.ToCharArray(0, 2);
+                if (text.Length > 9) { throw new System.FormatException(text + " MHz does not fit in a channel."); }
+                text = text.Replace(".", "");
+                pair1 = text.ToCharArray(6, 2);
+                pair2 = text.ToCharArray(4, 2);
+                pair3 = text.ToCharArray(2, 2);
+                pair4 = text.ToCharArray(0, 2);
 
-                byte[] sPD1000rg = new byte[3];
-                sPD1000rg[0] = (byte)((byte)(cPD1000rg[0] - 0x30) << 4 & (byte)0xF0);
-                sPD1000rg[1] = (byte)((byte)(cPD1000rg[1] - 0x30) & (byte)0x0F);
-                sPD1000rg[2] = (byte)((byte)(sPD1000rg[0]) | (byte)(sPD1000rg[1]));
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)((pair1[0] - 0x30) << 4 & 0xF0);
+                bcd1[1] = (byte)((pair1[1] - 0x30) & 0x0F);
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
-                byte[] sPD100rg = new byte[3];
-                sPD100rg[0] = (byte)((byte)(cPD100rg[0] - 0x30) << 4 & (byte)0xF0);
-                sPD100rg[1] = (byte)((byte)(cPD100rg[1] - 0x30) & (byte)0x0F);
-                sPD100rg[2] = (byte)((byte)(sPD100rg[0]) | (byte)(sPD100rg[1]));
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)((pair2[0] - 0x30) << 4 & 0xF0);
+                bcd2[1] = (byte)((pair2[1] - 0x30) & 0x0F);
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
-                byte[] sPD10rg = new byte[3];
-                sPD10rg[0] = (byte)((byte)(cPD10rg[0] - 0x30) << 4 & (byte)0xF0);
-                sPD10rg[1] = (byte)((byte)(cPD10rg[1] - 0x30) & (byte)0x0F);
-                sPD10rg[2] = (byte)((byte)(sPD10rg[0]) | (byte)(sPD10rg[1]));
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)((pair3[0] - 0x30) << 4 & 0xF0);
+                bcd3[1] = (byte)((pair3[1] - 0x30) & 0x0F);
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
-                byte[] sPD1rg = new byte[3];
-                sPD1rg[0] = (byte)((byte)(cPD1rg[0] - 0x30) << 4 & (byte)0xF0);
-                sPD1rg[1] = (byte)((byte)(cPD1rg[1] - 0x30) & (byte)0x0F);
-                sPD1rg[2] = (byte)((byte)(sPD1rg[0]) | (byte)(sPD1rg[1]));
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)((pair4[0] - 0x30) << 4 & 0xF0);
+                bcd4[1] = (byte)((pair4[1] - 0x30) & 0x0F);
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
-                buffer[4] = sPD1000rg[2];
-                buffer[5] = sPD100rg[2];
-                buffer[6] = sPD10rg[2];
-                buffer[7] = sPD1rg[2];
+                buffer[4] = bcd1[2];
+                buffer[5] = bcd2[2];
+                buffer[6] = bcd3[2];
+                buffer[7] = bcd4[2];
 
-                buffer[8] = sPD1000rg[2];
-                buffer[9] = sPD100rg[2];
-                buffer[10] = sPD10rg[2];
-                buffer[11] = sPD1rg[2];
+                buffer[8] = bcd1[2];
+                buffer[9] = bcd2[2];
+                buffer[10] = bcd3[2];
+                buffer[11] = bcd4[2];
             }
             else
             {
@@ -808,23 +808,23 @@ namespace QUADATIX
                 }
                 else
                 {
-                    double pkv = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string sPacket;
-                    string sPacket_N;
-                    sPacket = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", pkv);
-                    sPacket_N = sPacket.Replace(".", "");
-                    int n = int.Parse(sPacket_N);
-                    string rpm16 = n.ToString("X4");
-                    if (rpm16.Length > 4) { throw new System.FormatException(sPacket + " does not fit in a tone."); }
-                    string rpm16_1 = rpm16.Substring(2, 2);
-                    string rpm16_2 = rpm16.Substring(0, 2);
-                    byte hRpm16_1 = System.Convert.ToByte(rpm16_1, 16);
-                    byte hRpm16_2 = System.Convert.ToByte(rpm16_2, 16);
-                    buffer[12] = hRpm16_1;
-                    buffer[13] = hRpm16_2;
+                    double hertz = System.Convert.ToDouble(dataGridView1.Rows[11].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted;
+                    string digits;
+                    formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new System.FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
+                    byte low = System.Convert.ToByte(lowHex, 16);
+                    byte high = System.Convert.ToByte(highHex, 16);
+                    buffer[12] = low;
+                    buffer[13] = high;
 
-                    buffer[14] = hRpm16_1;
-                    buffer[15] = hRpm16_2;
+                    buffer[14] = low;
+                    buffer[15] = high;
                 }
             }
             else
