@@ -14,40 +14,40 @@ namespace QUADATIX
             sendData[2] = (byte)(0xF0);
             sendData[3] = (byte)(0x10);
 
-            if (dataGridView1[1, 14].Value != null && dataGridView1[1, 14].Value.ToString() != String.Empty)                   //치15호 로직퍼센트
+            if (dataGridView1[1, 14].Value != null && dataGridView1[1, 14].Value.ToString() != String.Empty)
             { 
-                double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[1].Value, CultureInfo.InvariantCulture);
-                string str = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", number);
-                string final = str.Replace(".", "");
-                if (final.Length > 8) { throw new FormatException(str + " MHz does not fit in a channel."); }
-                char[] flow1_high = final.ToCharArray(6, 2);
-                char[] flow1_low = final.ToCharArray(4, 2);
-                char[] flow2_high = final.ToCharArray(2, 2);
-                char[] flow2_low = final.ToCharArray(0, 2);
-                byte[] flow1_conv1 = new byte[3];
-                flow1_conv1[0] = (byte)((flow1_high[0] - 48 << 4) & 0xf0);
-                flow1_conv1[1] = (byte)((flow1_high[1] - 48) & 0x0f);
-                flow1_conv1[2] = (byte)((flow1_conv1[0] | flow1_conv1[1]));
-                byte[] flow1_conv2 = new byte[3];
-                flow1_conv2[0] = (byte)((flow1_low[0] - 48 << 4) & 0xf0);
-                flow1_conv2[1] = (byte)((flow1_low[1] - 48) & 0x0f);
-                flow1_conv2[2] = (byte)((flow1_conv2[0] | flow1_conv2[1]));
-                byte[] flow2_conv1 = new byte[3];
-                flow2_conv1[0] = (byte)((flow2_high[0] - 48 << 4) & 0xf0);
-                flow2_conv1[1] = (byte)((flow2_high[1] - 48) & 0x0f);
-                flow2_conv1[2] = (byte)((flow2_conv1[0] | flow2_conv1[1]));
-                byte[] flow2_conv2 = new byte[3];
-                flow2_conv2[0] = (byte)((flow2_low[0] - 48 << 4) & 0xf0);
-                flow2_conv2[1] = (byte)((flow2_low[1] - 48) & 0x0f);
-                flow2_conv2[2] = (byte)((flow2_conv2[0] | flow2_conv2[1]));
-                sendData[4] = flow1_conv1[2];
-                sendData[5] = flow1_conv2[2];
-                sendData[6] = flow2_conv1[2];
-                sendData[7] = flow2_conv2[2];
-                sendData[8] = flow1_conv1[2];
-                sendData[9] = flow1_conv2[2];
-                sendData[10] = flow2_conv1[2];
-                sendData[11] = flow2_conv2[2];
+                double frequency = Convert.ToDouble(dataGridView1.Rows[14].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)((pair1[0] - 48 << 4) & 0xf0);
+                bcd1[1] = (byte)((pair1[1] - 48) & 0x0f);
+                bcd1[2] = (byte)((bcd1[0] | bcd1[1]));
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)((pair2[0] - 48 << 4) & 0xf0);
+                bcd2[1] = (byte)((pair2[1] - 48) & 0x0f);
+                bcd2[2] = (byte)((bcd2[0] | bcd2[1]));
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)((pair3[0] - 48 << 4) & 0xf0);
+                bcd3[1] = (byte)((pair3[1] - 48) & 0x0f);
+                bcd3[2] = (byte)((bcd3[0] | bcd3[1]));
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)((pair4[0] - 48 << 4) & 0xf0);
+                bcd4[1] = (byte)((pair4[1] - 48) & 0x0f);
+                bcd4[2] = (byte)((bcd4[0] | bcd4[1]));
+                sendData[4] = bcd1[2];
+                sendData[5] = bcd2[2];
+                sendData[6] = bcd3[2];
+                sendData[7] = bcd4[2];
+                sendData[8] = bcd1[2];
+                sendData[9] = bcd2[2];
+                sendData[10] = bcd3[2];
+                sendData[11] = bcd4[2];
 
             }
             else
@@ -63,7 +63,7 @@ namespace QUADATIX
             }
 
 
-            if (dataGridView1[3, 14].Value != null && dataGridView1[3, 14].Value.ToString() != String.Empty)                   //치15호
+            if (dataGridView1[3, 14].Value != null && dataGridView1[3, 14].Value.ToString() != String.Empty)
             {
                 if (dataGridView1[3, 14].Value.ToString() == "23")
                 { sendData[12] = (byte)(0x13); sendData[13] = (byte)(0x28); sendData[14] = (byte)(0x13); sendData[15] = (byte)(0x28); }
@@ -379,20 +379,20 @@ namespace QUADATIX
 
                 else
                 {
-                    double number = Convert.ToDouble(dataGridView1.Rows[14].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string str = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", number);
-                    string final = str.Replace(".", "");
-                    int value = int.Parse(final);
-                    string hex = value.ToString("X4");
-                    if (hex.Length > 4) { throw new FormatException(str + " does not fit in a tone."); }
-                    string first_num = hex.Substring(2, 2);
-                    string last_num = hex.Substring(0, 2);
-                    Byte num1 = Convert.ToByte(first_num, 16);
-                    Byte num2 = Convert.ToByte(last_num, 16);
-                    sendData[12] = num1;
-                    sendData[13] = num2;
-                    sendData[14] = num1;
-                    sendData[15] = num2;
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[14].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
+                    Byte low = Convert.ToByte(lowHex, 16);
+                    Byte high = Convert.ToByte(highHex, 16);
+                    sendData[12] = low;
+                    sendData[13] = high;
+                    sendData[14] = low;
+                    sendData[15] = high;
                 }
             }
             else

@@ -21,13 +21,12 @@ namespace QUADATIX
         /// <summary>
         /// Has the event-handler signature, but sender and e are never read, so any caller gets the
         /// same frame from the current grid contents. A new array is built on every call, and every
-        /// one of its 20 positions is assigned: 0-3 header, 4-11 pressure (four bytes twice), 12-15
+        /// one of its 20 positions is assigned: 0-3 header, 4-11 frequency (four bytes twice), 12-15
         /// code (two bytes twice), 16-19 trailer. Parsing errors in either cell are not caught, so
         /// they leave the method before the write and no frame is sent for that call.
         /// </summary>
         private void sendChFourteen(object sender, EventArgs e)
         {
-            //send point id and parameter id to DL
             Byte[] thirdData = new Byte[20];
             // The first four bytes are constants set before either field is looked at, so they
             // never depend on what is in the grid.
@@ -35,83 +34,82 @@ namespace QUADATIX
             thirdData[1] = 0;
             thirdData[2] = 0xE0;
             thirdData[3] = 0x10;
-            // send 3rd value
+            // frequency
             if (dataGridView1[1, 13].Value != null && dataGridView1[1, 13].Value.ToString() != string.Empty)
             {
-                // hex conversion v2
 
-                double giveTorr = Convert.ToDouble(dataGridView1.Rows[13].Cells[1].Value, CultureInfo.InvariantCulture);
+                double frequency = Convert.ToDouble(dataGridView1.Rows[13].Cells[1].Value, CultureInfo.InvariantCulture);
                 // Formats the value with three integer digits and exactly five decimals, rounding
                 // if needed: 123.45678 stays "123.45678", 100.000004 becomes "100.00000" and 64.55
                 // becomes "064.55000". The invariant culture always gives a dot as separator, which
                 // the next line strips.
-                string gaugeTorr = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", giveTorr);
+                string formatted = String.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
 
                 // Removing the point leaves only digits, e.g. "123.45678" becomes "12345678". The
                 // next lines read character indices 0 through 7. A value of 1000 or more, or below
                 // zero, has no eight-digit form, so it stops the write with a message instead.
-                string hexTorr = gaugeTorr.Replace(".", "");
-                if (hexTorr.Length > 8) { throw new FormatException(gaugeTorr + " MHz does not fit in a channel."); }
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
 
-                // The pairs are taken from the right-hand end first: c0 gets characters 6-7 and c3
+                // The pairs are taken from the right-hand end first: pair1 gets characters 6-7 and pair4
                 // gets 0-1, so the packed bytes come out least significant pair first. For
-                // "12345678" the arrays hold c0temp '7','8', c1temp '5','6', c2temp '3','4' and
-                // c3temp '1','2'.
-                char[] c0temp = hexTorr.ToCharArray(6, 2);
-                char[] c1temp = hexTorr.ToCharArray(4, 2);
-                char[] c2temp = hexTorr.ToCharArray(2, 2);
-                char[] c3temp = hexTorr.ToCharArray(0, 2);
+                // "12345678" the arrays hold pair1 '7','8', pair2 '5','6', pair3 '3','4' and
+                // pair4 '1','2'.
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
                 // Each pair becomes one packed-decimal byte. Subtracting 48, the character code of
                 // '0', turns a digit character into its value. The first digit goes into the high
                 // nibble and the second into the low nibble, and index 2 holds their OR. For
                 // '7','8': 7 << 4 = 0x70, 8 & 0xF = 0x08, combined 0x78. Indices 0 and 1 are only
                 // intermediate values.
-                Byte[] c0 = new Byte[3];
+                Byte[] bcd1 = new Byte[3];
                 // The shift is applied before the mask, because << binds tighter than &, so 0xf0
                 // keeps the digit confined to the high nibble.
-                c0[0] = (Byte)((c0temp[0] - 48) << 4 & 0xf0);
+                bcd1[0] = (Byte)((pair1[0] - 48) << 4 & 0xf0);
                 // Masking with 0xf keeps only the low nibble, so the second digit cannot overlap
                 // the first digit's bits when the two are ORed.
-                c0[1] = (Byte)((c0temp[1] - 48) & 0xf);
-                c0[2] = (Byte)(c0[0] | c0[1]);
+                bcd1[1] = (Byte)((pair1[1] - 48) & 0xf);
+                bcd1[2] = (Byte)(bcd1[0] | bcd1[1]);
 
-                Byte[] c1 = new Byte[3];
-                c1[0] = (Byte)((c1temp[0] - 48) << 4 & 0xf0);
-                c1[1] = (Byte)((c1temp[1] - 48) & 0xf);
-                c1[2] = (Byte)(c1[0] | c1[1]);
+                Byte[] bcd2 = new Byte[3];
+                bcd2[0] = (Byte)((pair2[0] - 48) << 4 & 0xf0);
+                bcd2[1] = (Byte)((pair2[1] - 48) & 0xf);
+                bcd2[2] = (Byte)(bcd2[0] | bcd2[1]);
 
-                Byte[] c2 = new Byte[3];
-                c2[0] = (Byte)((c2temp[0] - 48) << 4 & 0xf0);
-                c2[1] = (Byte)((c2temp[1] - 48) & 0xf);
-                c2[2] = (Byte)(c2[0] | c2[1]);
+                Byte[] bcd3 = new Byte[3];
+                bcd3[0] = (Byte)((pair3[0] - 48) << 4 & 0xf0);
+                bcd3[1] = (Byte)((pair3[1] - 48) & 0xf);
+                bcd3[2] = (Byte)(bcd3[0] | bcd3[1]);
 
-                // c3 holds the two leftmost digits, the most significant part of the value, and it
+                // bcd4 holds the two leftmost digits, the most significant part of the value, and it
                 // is placed last in the field below.
-                Byte[] c3 = new Byte[3];
-                c3[0] = (Byte)((c3temp[0] - 48) << 4 & 0xf0);
-                c3[1] = (Byte)((c3temp[1] - 48) & 0xf);
-                c3[2] = (Byte)(c3[0] | c3[1]);
+                Byte[] bcd4 = new Byte[3];
+                bcd4[0] = (Byte)((pair4[0] - 48) << 4 & 0xf0);
+                bcd4[1] = (Byte)((pair4[1] - 48) & 0xf);
+                bcd4[2] = (Byte)(bcd4[0] | bcd4[1]);
 
                 // Bytes 4-7 receive the pairs least significant first. For 123.45678 they are
                 // 0x78, 0x56, 0x34, 0x12. Since every nibble comes from a decimal digit, no byte
                 // here can exceed 0x99.
-                thirdData[4] = c0[2];
-                thirdData[5] = c1[2];
-                thirdData[6] = c2[2];
-                thirdData[7] = c3[2];
+                thirdData[4] = bcd1[2];
+                thirdData[5] = bcd2[2];
+                thirdData[6] = bcd3[2];
+                thirdData[7] = bcd4[2];
 
                 // Bytes 8-11 repeat the same four bytes in the same order, so the two copies of
-                // the pressure field always agree.
-                thirdData[8] = c0[2];
-                thirdData[9] = c1[2];
-                thirdData[10] = c2[2];
-                thirdData[11] = c3[2];
+                // the frequency field always agree.
+                thirdData[8] = bcd1[2];
+                thirdData[9] = bcd2[2];
+                thirdData[10] = bcd3[2];
+                thirdData[11] = bcd4[2];
             }
             else
             {
                 // This branch runs when column 1 is null or its text is empty. The null test comes
-                // first with &&, so ToString is never called on a null cell. All eight pressure
+                // first with &&, so ToString is never called on a null cell. All eight frequency
                 // bytes become 0xFF, which the packing above can never produce because packed
                 // digits stop at 0x99, so an empty field cannot be mistaken for a real value.
                 thirdData[4] = 0xFF;
@@ -124,7 +122,7 @@ namespace QUADATIX
                 thirdData[11] = 0xFF;
             }
 
-            // send 4th value
+            // tone
             if (dataGridView1[3, 13].Value != null && dataGridView1[3, 13].Value.ToString() != string.Empty)
             {
                 // Column 3 is compared as exact text against each code in turn, and the first
@@ -882,40 +880,40 @@ namespace QUADATIX
                 else
                 {
                     //convert numbers and convert to hex
-                    double thisTemp = Convert.ToDouble(dataGridView1.Rows[13].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string thisItemp = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", thisTemp);
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[13].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = String.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
                     // Dropping the point gives the value in tenths as a digit string: "25.3"
                     // becomes "253" and "24.0" becomes "240".
-                    string tempStr = thisItemp.Replace(".", "");
+                    string digits = formatted.Replace(".", "");
                     // The tenths string is turned into an integer, e.g. 253, ready for hex
                     // formatting.
-                    int isNum = int.Parse(tempStr);
+                    int tenths = int.Parse(digits);
                     // Formats as four upper-case hex digits, zero-padded: 253 becomes "00FD" and
                     // 240 becomes "00F0". That holds for tenths 0 to 65535, that is values 0.0 to
                     // 6553.5; a negative or larger value stops the write with a message.
-                    string tempHex = isNum.ToString("X4");
-                    if (tempHex.Length > 4) { throw new FormatException(thisItemp + " does not fit in a tone."); }
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
                     //get order of hex and length and convert first two then second two
-                    string lowOrder = tempHex.Substring(2, 2);
+                    string lowHex = hex.Substring(2, 2);
                     // The first two hex digits are the high part and the last two the low part, so
-                    // "00FD" splits into highOrder "00" and lowOrder "FD".
-                    string highOrder = tempHex.Substring(0, 2);
+                    // "00FD" splits into highHex "00" and lowHex "FD".
+                    string highHex = hex.Substring(0, 2);
                     // Parses the text as base 16: "FD" becomes 0xFD and "00" becomes 0x00.
-                    Byte loByte = Convert.ToByte(lowOrder, 16);
-                    Byte hiByte = Convert.ToByte(highOrder, 16);
+                    Byte low = Convert.ToByte(lowHex, 16);
+                    Byte high = Convert.ToByte(highHex, 16);
                     // Writes the low byte first, then the high byte, and then the pair again: 25.3
                     // sends 0xFD, 0x00, 0xFD, 0x00. Below 1024.0 the high byte is at most 0x27,
                     // so it never equals the 0x28 or 0x29 used by the listed codes.
-                    thirdData[12] = loByte;
-                    thirdData[13] = hiByte;
-                    thirdData[14] = loByte;
-                    thirdData[15] = hiByte;
+                    thirdData[12] = low;
+                    thirdData[13] = high;
+                    thirdData[14] = low;
+                    thirdData[15] = high;
                 }
             }
             else
             {
                 // A null or empty column 3 sends 0xFF in all four code bytes. This is set
-                // independently of the pressure field, so either field can be empty while the
+                // independently of the frequency field, so either field can be empty while the
                 // other carries a value.
                 thirdData[12] = 0xFF;
                 thirdData[13] = 0xFF;

@@ -13,42 +13,42 @@ namespace QUADATIX
 
 
 
-            if (dataGridView1[1, 15].Value != null && dataGridView1[1, 15].Value.ToString() != string.Empty)                //출발지 Set
+            if (dataGridView1[1, 15].Value != null && dataGridView1[1, 15].Value.ToString() != string.Empty)
             {
-                double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[1].Value, CultureInfo.InvariantCulture);
-                string l4_stringVal = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", l4_FloatData);
-                string l4_storeVal = l4_stringVal.Replace(".", "");
-                if (l4_storeVal.Length > 8) { throw new FormatException(l4_stringVal + " MHz does not fit in a channel."); }
-                char[] l4_RefvTwoChar = l4_storeVal.ToCharArray(6, 2);
-                char[] l4_RefvOneChar = l4_storeVal.ToCharArray(4, 2);
-                char[] l4_RefhTwoChar = l4_storeVal.ToCharArray(2, 2);
-                char[] l4_RefhOneChar = l4_storeVal.ToCharArray(0, 2);
+                double frequency = Convert.ToDouble(dataGridView1.Rows[15].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
-                byte[] l4_RefvTwoByte = new byte[3];
-                l4_RefvTwoByte[0] = (byte)((((l4_RefvTwoChar[0] - 48) << 4) & 0xF0));      //upper data
-                l4_RefvTwoByte[1] = (byte)((l4_RefvTwoChar[1] - 48) & 0x0F);             //lower data
-                l4_RefvTwoByte[2] = (byte)(l4_RefvTwoByte[0] | l4_RefvTwoByte[1]);
-                byte[] l4_RefvOneByte = new byte[3];
-                l4_RefvOneByte[0] = (byte)((((l4_RefvOneChar[0] - 48) << 4) & 0xF0));      //upper data
-                l4_RefvOneByte[1] = (byte)((l4_RefvOneChar[1] - 48) & 0x0F);             //lower data
-                l4_RefvOneByte[2] = (byte)(l4_RefvOneByte[0] | l4_RefvOneByte[1]);
-                byte[] l4_RefhTwoByte = new byte[3];
-                l4_RefhTwoByte[0] = (byte)((((l4_RefhTwoChar[0] - 48) << 4) & 0xF0));      //upper data
-                l4_RefhTwoByte[1] = (byte)((l4_RefhTwoChar[1] - 48) & 0x0F);             //lower data
-                l4_RefhTwoByte[2] = (byte)(l4_RefhTwoByte[0] | l4_RefhTwoByte[1]);
-                byte[] l4_RefhOneByte = new byte[3];
-                l4_RefhOneByte[0] = (byte)((((l4_RefhOneChar[0] - 48) << 4) & 0xF0));      //upper data
-                l4_RefhOneByte[1] = (byte)((l4_RefhOneChar[1] - 48) & 0x0F);             //lower data
-                l4_RefhOneByte[2] = (byte)(l4_RefhOneByte[0] | l4_RefhOneByte[1]);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)((((pair1[0] - 48) << 4) & 0xF0));      //upper data
+                bcd1[1] = (byte)((pair1[1] - 48) & 0x0F);             //lower data
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)((((pair2[0] - 48) << 4) & 0xF0));      //upper data
+                bcd2[1] = (byte)((pair2[1] - 48) & 0x0F);             //lower data
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)((((pair3[0] - 48) << 4) & 0xF0));      //upper data
+                bcd3[1] = (byte)((pair3[1] - 48) & 0x0F);             //lower data
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)((((pair4[0] - 48) << 4) & 0xF0));      //upper data
+                bcd4[1] = (byte)((pair4[1] - 48) & 0x0F);             //lower data
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
-                settingdata[4] = (byte)l4_RefvTwoByte[2];
-                settingdata[5] = (byte)l4_RefvOneByte[2];
-                settingdata[6] = (byte)l4_RefhTwoByte[2];
-                settingdata[7] = (byte)l4_RefhOneByte[2];
-                settingdata[8] = (byte)l4_RefvTwoByte[2];
-                settingdata[9] = (byte)l4_RefvOneByte[2];
-                settingdata[10] = (byte)l4_RefhTwoByte[2];
-                settingdata[11] = (byte)l4_RefhOneByte[2];
+                settingdata[4] = bcd1[2];
+                settingdata[5] = bcd2[2];
+                settingdata[6] = bcd3[2];
+                settingdata[7] = bcd4[2];
+                settingdata[8] = bcd1[2];
+                settingdata[9] = bcd2[2];
+                settingdata[10] = bcd3[2];
+                settingdata[11] = bcd4[2];
             }
             else
             {
@@ -62,7 +62,7 @@ namespace QUADATIX
                 settingdata[11] = 0xFF;
             }
 
-            if (dataGridView1[3, 15].Value != null && dataGridView1[3, 15].Value.ToString() != string.Empty)                   //Zoom Set
+            if (dataGridView1[3, 15].Value != null && dataGridView1[3, 15].Value.ToString() != string.Empty)
             {
                 if (dataGridView1[3, 15].Value.ToString() == "23")              //1.129
                 {
@@ -483,24 +483,24 @@ namespace QUADATIX
                 else
                 {
 
-                    double l4_FloatData = Convert.ToDouble(dataGridView1.Rows[15].Cells[3].Value, CultureInfo.InvariantCulture);
-                    string l4_stringVal = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", l4_FloatData);
-                    string l4_storeVal = l4_stringVal.Replace(".", "");
-                    int l4_ReferValue = Int32.Parse(l4_storeVal);
-                    string m1 = l4_ReferValue.ToString("X4");
-                    if (m1.Length > 4) { throw new FormatException(l4_stringVal + " does not fit in a tone."); }
-                    string l4_ZoomDataUpper = m1.Substring(2, 2);
-                    string l4_ZoomDataLower = m1.Substring(0, 2);
-                    byte l4_ZoomDataUpperByte = Convert.ToByte(l4_ZoomDataUpper, 16);
-                    byte l4_ZoomDataLowerByte = Convert.ToByte(l4_ZoomDataLower, 16);
-                    settingdata[12] = (byte)(l4_ZoomDataUpperByte);
-                    settingdata[13] = (byte)(l4_ZoomDataLowerByte);
-                    settingdata[14] = (byte)(l4_ZoomDataUpperByte);
-                    settingdata[15] = (byte)(l4_ZoomDataLowerByte);
+                    double hertz = Convert.ToDouble(dataGridView1.Rows[15].Cells[3].Value, CultureInfo.InvariantCulture);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = Int32.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
+                    settingdata[12] = low;
+                    settingdata[13] = high;
+                    settingdata[14] = low;
+                    settingdata[15] = high;
                 }
                 
             }
-            else                    //Zoom setting is null
+            else
             {
                 settingdata[12] = 0xFF;
                 settingdata[13] = 0xFF;

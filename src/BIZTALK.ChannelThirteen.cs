@@ -16,44 +16,44 @@ namespace QUADATIX
 
             if (!(dataGridView1[1, 12].Value == null || dataGridView1[1, 12].Value.ToString() == string.Empty))
             {
-                var connection7 = Convert.ToDouble(dataGridView1.Rows[12].Cells[1].Value, CultureInfo.InvariantCulture);
-                string v7 = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", connection7);
-                string v7_add = v7.Replace(".", "");
-                if (v7_add.Length > 8) { throw new FormatException(v7 + " MHz does not fit in a channel."); }
-                char[] charArr1 = v7_add.ToCharArray(6, 2);
-                char[] charArr2 = v7_add.ToCharArray(4, 2);
-                char[] charArr3 = v7_add.ToCharArray(2, 2);
-                char[] charArr4 = v7_add.ToCharArray(0, 2);
+                var frequency = Convert.ToDouble(dataGridView1.Rows[12].Cells[1].Value, CultureInfo.InvariantCulture);
+                string formatted = string.Format(CultureInfo.InvariantCulture, "{0:000.00000}", frequency);
+                string digits = formatted.Replace(".", "");
+                if (digits.Length > 8) { throw new FormatException(formatted + " MHz does not fit in a channel."); }
+                char[] pair1 = digits.ToCharArray(6, 2);
+                char[] pair2 = digits.ToCharArray(4, 2);
+                char[] pair3 = digits.ToCharArray(2, 2);
+                char[] pair4 = digits.ToCharArray(0, 2);
 
-                byte[] charbyte1 = new byte[3];
-                charbyte1[0] = (byte)((charArr1[0] - '0' << 4) & 0xf0);
-                charbyte1[1] = (byte)(charArr1[1] - '0' & 0x0f);
-                charbyte1[2] = (byte)(charbyte1[0] | charbyte1[1]);
+                byte[] bcd1 = new byte[3];
+                bcd1[0] = (byte)((pair1[0] - '0' << 4) & 0xf0);
+                bcd1[1] = (byte)(pair1[1] - '0' & 0x0f);
+                bcd1[2] = (byte)(bcd1[0] | bcd1[1]);
 
-                byte[] charbyte2 = new byte[3];
-                charbyte2[0] = (byte)((charArr2[0] - '0' << 4) & 0xf0);
-                charbyte2[1] = (byte)(charArr2[1] - '0' & 0x0f);
-                charbyte2[2] = (byte)(charbyte2[0] | charbyte2[1]);
+                byte[] bcd2 = new byte[3];
+                bcd2[0] = (byte)((pair2[0] - '0' << 4) & 0xf0);
+                bcd2[1] = (byte)(pair2[1] - '0' & 0x0f);
+                bcd2[2] = (byte)(bcd2[0] | bcd2[1]);
 
-                byte[] charbyte3 = new byte[3];
-                charbyte3[0] = (byte)((charArr3[0] - '0' << 4) & 0xf0);
-                charbyte3[1] = (byte)(charArr3[1] - '0' & 0x0f);
-                charbyte3[2] = (byte)(charbyte3[0] | charbyte3[1]);
+                byte[] bcd3 = new byte[3];
+                bcd3[0] = (byte)((pair3[0] - '0' << 4) & 0xf0);
+                bcd3[1] = (byte)(pair3[1] - '0' & 0x0f);
+                bcd3[2] = (byte)(bcd3[0] | bcd3[1]);
 
-                byte[] charbyte4 = new byte[3];
-                charbyte4[0] = (byte)((charArr4[0] - '0' << 4) & 0xf0);
-                charbyte4[1] = (byte)(charArr4[1] - '0' & 0x0f);
-                charbyte4[2] = (byte)(charbyte4[0] | charbyte4[1]);
+                byte[] bcd4 = new byte[3];
+                bcd4[0] = (byte)((pair4[0] - '0' << 4) & 0xf0);
+                bcd4[1] = (byte)(pair4[1] - '0' & 0x0f);
+                bcd4[2] = (byte)(bcd4[0] | bcd4[1]);
 
-                buffer[4] = charbyte1[2];
-                buffer[5] = charbyte2[2];
-                buffer[6] = charbyte3[2];
-                buffer[7] = charbyte4[2];
+                buffer[4] = bcd1[2];
+                buffer[5] = bcd2[2];
+                buffer[6] = bcd3[2];
+                buffer[7] = bcd4[2];
 
-                buffer[8] = charbyte1[2];
-                buffer[9] = charbyte2[2];
-                buffer[10] = charbyte3[2];
-                buffer[11] = charbyte4[2];
+                buffer[8] = bcd1[2];
+                buffer[9] = bcd2[2];
+                buffer[10] = bcd3[2];
+                buffer[11] = bcd4[2];
             }
             else
             {
@@ -177,22 +177,22 @@ namespace QUADATIX
                 else if (dataGridView1[3, 12].Value.ToString() == "526") { buffer[12] = 0x56; buffer[13] = 0x29; buffer[14] = 0x56; buffer[15] = 0x29; }
                 else
                 {
-                    var connection9 = Convert.ToDouble(dataGridView1.Rows[12].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);
-                    string v9 = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", connection9);
-                    string v9_Add = v9.Replace(".", "");
-                    int v9_int = int.Parse(v9_Add);
-                    string v9_hex = v9_int.ToString("X4");
-                    if (v9_hex.Length > 4) { throw new FormatException(v9 + " does not fit in a tone."); }
-                    string v9_Add10 = v9_hex.Substring(2, 2);
-                    string v9_Add16 = v9_hex.Substring(0, 2);
+                    var hertz = Convert.ToDouble(dataGridView1.Rows[12].Cells[3].Value.ToString(), CultureInfo.InvariantCulture);
+                    string formatted = string.Format(CultureInfo.InvariantCulture, "{0:0.0}", hertz);
+                    string digits = formatted.Replace(".", "");
+                    int tenths = int.Parse(digits);
+                    string hex = tenths.ToString("X4");
+                    if (hex.Length > 4) { throw new FormatException(formatted + " does not fit in a tone."); }
+                    string lowHex = hex.Substring(2, 2);
+                    string highHex = hex.Substring(0, 2);
 
-                    byte v0_Byte = Convert.ToByte(v9_Add10, 16);
-                    byte v1_Byte = Convert.ToByte(v9_Add16, 16);
+                    byte low = Convert.ToByte(lowHex, 16);
+                    byte high = Convert.ToByte(highHex, 16);
 
-                    buffer[12] = v0_Byte;
-                    buffer[13] = v1_Byte;
-                    buffer[14] = v0_Byte;
-                    buffer[15] = v1_Byte;
+                    buffer[12] = low;
+                    buffer[13] = high;
+                    buffer[14] = low;
+                    buffer[15] = high;
                 }
             }
             else
