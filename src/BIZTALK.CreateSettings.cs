@@ -12,8 +12,8 @@ namespace QUADATIX
     {
         private void pictureCreateNext_Click(object sender, EventArgs e)
         {
-            DialogResult z = MessageBox.Show("Data will not save automatically. Would you like to save? Click YES." + Environment.NewLine + "Click NO to continue without saving or if you already saved.", "Important Note", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
-            if (z == DialogResult.Yes)
+            DialogResult answer = MessageBox.Show("Data will not save automatically. Would you like to save? Click YES." + Environment.NewLine + "Click NO to continue without saving or if you already saved.", "Important Note", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+            if (answer == DialogResult.Yes)
             {
                 if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -22,7 +22,7 @@ namespace QUADATIX
                     linkLabelURL.BringToFront();
                 }
             }
-            else if (z == DialogResult.No)
+            else if (answer == DialogResult.No)
             {
                 this.panelCreateRadioSettings.Visible = false;
                 this.panelProgram.Visible = true;
@@ -49,23 +49,23 @@ namespace QUADATIX
 
         private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
         {
-            var filePath = new System.IO.StreamWriter(saveFileDialog1.FileName);
+            var writer = new System.IO.StreamWriter(saveFileDialog1.FileName);
 
             try
             {
                 var sb = new StringBuilder();
                 var sc = new StringBuilder();
-                string w1 = comboBoxTimeOutTime.SelectedItem.ToString();
-                string w2 = comboBoxSquelchLevel.SelectedItem.ToString();
-                string w3 = comboBoxVoiceAnnounciation.SelectedItem.ToString();
+                string timeOut = comboBoxTimeOutTime.SelectedItem.ToString();
+                string squelch = comboBoxSquelchLevel.SelectedItem.ToString();
+                string voice = comboBoxVoiceAnnounciation.SelectedItem.ToString();
                 int columnsnum = dataGridView1.ColumnCount - 1;
                 if (columnsnum >= 0) { sc.Append(dataGridView1.Columns[0].HeaderText); }
-                for (int e1 = 1; e1 <= columnsnum; e1++)
+                for (int column = 1; column <= columnsnum; column++)
                 {
                     sc.Append(",");
-                    sc.Append(dataGridView1.Columns[e1].HeaderText);
+                    sc.Append(dataGridView1.Columns[column].HeaderText);
                 }
-                filePath.WriteLine(sc.ToString());
+                writer.WriteLine(sc.ToString());
                 for (int filerows = 0; filerows <= dataGridView1.Rows.Count - 1; filerows++)
                 {
                     for (int filecol = 0; filecol <= dataGridView1.Columns.Count - 1; filecol++)
@@ -74,27 +74,27 @@ namespace QUADATIX
                         if (filecol != dataGridView1.Columns.Count - 1)
                         { sb.Append(","); }
                     }
-                    filePath.WriteLine(sb.ToString());
+                    writer.WriteLine(sb.ToString());
                     sb.Clear();
                 }
-                int w4;
+                int batterySave;
                 if (checkBoxBatterySave.Checked)
-                { w4 = 1; }
+                { batterySave = 1; }
                 else
-                { w4 = 0; }
+                { batterySave = 0; }
 
 
-                filePath.WriteLine(w1);
-                filePath.WriteLine(w2);
-                filePath.WriteLine(w3);
-                filePath.WriteLine(w4);
-                filePath.Close();
+                writer.WriteLine(timeOut);
+                writer.WriteLine(squelch);
+                writer.WriteLine(voice);
+                writer.WriteLine(batterySave);
+                writer.Close();
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                filePath.Close();
+                writer.Close();
             }
 
         }
@@ -114,16 +114,16 @@ namespace QUADATIX
 
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            String s = comboBoxTimeOutTime.SelectedItem.ToString();
-            String s2 = comboBoxSquelchLevel.SelectedItem.ToString();
-            String s3 = comboBoxVoiceAnnounciation.SelectedItem.ToString();
-            String s4 = checkBoxBatterySave.Checked.ToString();
+            String timeOut = comboBoxTimeOutTime.SelectedItem.ToString();
+            String squelch = comboBoxSquelchLevel.SelectedItem.ToString();
+            String voice = comboBoxVoiceAnnounciation.SelectedItem.ToString();
+            String batterySave = checkBoxBatterySave.Checked.ToString();
 
-            System.Console.WriteLine(s4);
-            if (s4 == "True")
-            { s4 = "On"; }
+            System.Console.WriteLine(batterySave);
+            if (batterySave == "True")
+            { batterySave = "On"; }
             else
-            { s4 = "Off"; }
+            { batterySave = "Off"; }
             //Bitmap of DataGridView to print.
             Bitmap bm = new Bitmap(this.dataGridView1.Width, this.dataGridView1.Height);
             dataGridView1.DrawToBitmap(bm, new Rectangle(0, 0, this.dataGridView1.Width, this.dataGridView1.Height));
@@ -132,10 +132,10 @@ namespace QUADATIX
             e.Graphics.DrawImage(bm, 0, 0);
             bm.Dispose();
             Font font = new Font("Times New Roman", 12);
-            e.Graphics.DrawString("Time Out Time = " + s, font, Brushes.Black, new RectangleF(0, 425, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Squelch = " + s2, font, Brushes.Black, new RectangleF(0, 475, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Voice Prompt = " + s3, font, Brushes.Black, new RectangleF(0, 525, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
-            e.Graphics.DrawString("Battery Save = " + s4, font, Brushes.Black, new RectangleF(0, 575, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Time Out Time = " + timeOut, font, Brushes.Black, new RectangleF(0, 425, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Squelch = " + squelch, font, Brushes.Black, new RectangleF(0, 475, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Voice Prompt = " + voice, font, Brushes.Black, new RectangleF(0, 525, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
+            e.Graphics.DrawString("Battery Save = " + batterySave, font, Brushes.Black, new RectangleF(0, 575, printDocument1.DefaultPageSettings.PrintableArea.Width, printDocument1.DefaultPageSettings.PrintableArea.Height));
             font.Dispose();
         }
 
@@ -263,11 +263,9 @@ namespace QUADATIX
 
         private void filldata()
         {
-            DataGridViewColumn columnDS = new DataGridViewTextBoxColumn();
-            columnDS.DataPropertyName = "Channel";
             dataGridView1.ColumnCount = 1;
             dataGridView1.Columns[0].Name = "Channel";
-            dataGridView1.Columns[0].DataPropertyName = columnDS.DataPropertyName;
+            dataGridView1.Columns[0].DataPropertyName = "Channel";
             dataGridView1.Columns["Channel"].ReadOnly = true;
             dataGridView1.Rows.Add(16);
             dataGridView1[0, 0].Value = "1";
@@ -316,8 +314,6 @@ namespace QUADATIX
             columnCTCSSTX.Visible = false;
 
 
-            DataGridViewTextBoxColumn columnFreq2 = new DataGridViewTextBoxColumn();
-            columnFreq2.DataPropertyName = "FREQ";
             dataGridViewFreq.ColumnCount = 6;
             dataGridViewFreq.ColumnHeadersVisible = false;
             dataGridViewFreq.RowHeadersVisible = false;
@@ -381,8 +377,6 @@ namespace QUADATIX
             dataGridViewFreq[1, 9].Value = "469.53750";
             dataGridViewFreq[2, 9].Value = "469.56250";
 
-            DataGridViewTextBoxColumn columnCTCSS = new DataGridViewTextBoxColumn();
-            columnCTCSS.DataPropertyName = "CTCSSHZ";
             dataGridViewCTCSS.ColumnCount = 12;
             dataGridViewCTCSS.ColumnHeadersVisible = false;
             dataGridViewCTCSS.RowHeadersVisible = false;

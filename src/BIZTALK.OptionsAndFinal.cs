@@ -413,12 +413,12 @@ namespace QUADATIX
             // Bytes 4 to 9 each hold one character's ASCII code. Encoding.ASCII.GetBytes on a
             // one-character string returns a one-byte array, and [0] takes that byte. This gives
             // the same value as Convert.ToByte on the char.
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("P")[0];
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("3")[0];
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("2")[0];
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("0")[0];
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("7")[0];
-            WriteIDcommand5[i++] = (Byte)System.Text.Encoding.ASCII.GetBytes("3")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("P")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("3")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("2")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("0")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("7")[0];
+            WriteIDcommand5[i++] = System.Text.Encoding.ASCII.GetBytes("3")[0];
             // 0xF8 sits at index 10, straight after the six characters, and 0xFF fills indexes 11
             // to 19.
             WriteIDcommand5[i++] = 0xF8;
@@ -553,8 +553,8 @@ namespace QUADATIX
             // Shows a new CloseSplash and hides this form instead of closing it, so this form
             // object stays alive. serialPort1 is closed last, after the screen switch.
             panelFinal.Visible = false;
-            CloseSplash contentPage2 = new CloseSplash();
-            contentPage2.Show();
+            CloseSplash splash = new CloseSplash();
+            splash.Show();
             this.Hide();
             serialPort1.Close();
         }
@@ -563,8 +563,8 @@ namespace QUADATIX
             // Same steps as labelFinalExit_Click, so the picture and the caption lead to the same
             // exit.
             panelFinal.Visible = false;
-            CloseSplash contentPage2 = new CloseSplash();
-            contentPage2.Show();
+            CloseSplash splash = new CloseSplash();
+            splash.Show();
             this.Hide();
             serialPort1.Close();
         }

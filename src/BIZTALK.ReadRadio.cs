@@ -46,10 +46,10 @@ namespace QUADATIX
                 connect(sender, e);
 
                 await Task.Delay(50);
-                int alpha = this.serialPort1.BytesToRead;
+                int bytesBefore = this.serialPort1.BytesToRead;
 
-                byte[] arr = new byte[alpha];
-                if (alpha == 3 | alpha == 4)
+                byte[] arr = new byte[bytesBefore];
+                if (bytesBefore == 3 | bytesBefore == 4)
                 {
                     timerRead.Stop();
                     progressBar1.Value = 0;
