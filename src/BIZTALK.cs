@@ -38,148 +38,148 @@ namespace QUADATIX
                         dt.Columns.Add(columnheader);
                     }
                     String line = File.ReadLines(openFileDialog1.FileName).Skip(1).Take(1).First();
-                    String[] file = line.Split(',');
+                    String[] fields = line.Split(',');
 
                     DataRow dr2 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr2[i] = file[i];
+                        dr2[i] = fields[i];
                     }
                     dt.Rows.Add(dr2);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(2).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr3 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr3[i] = file[i];
+                        dr3[i] = fields[i];
                     }
                     dt.Rows.Add(dr3);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(3).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr4 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr4[i] = file[i];
+                        dr4[i] = fields[i];
                     }
 
                     dt.Rows.Add(dr4);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(4).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr5 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr5[i] = file[i];
+                        dr5[i] = fields[i];
                     }
                     dt.Rows.Add(dr5);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(5).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr6 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr6[i] = file[i];
+                        dr6[i] = fields[i];
                     }
                     dt.Rows.Add(dr6);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(6).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr7 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr7[i] = file[i];
+                        dr7[i] = fields[i];
                     }
                     dt.Rows.Add(dr7);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(7).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr8 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr8[i] = file[i];
+                        dr8[i] = fields[i];
                     }
                     dt.Rows.Add(dr8);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(8).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr9 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr9[i] = file[i];
+                        dr9[i] = fields[i];
                     }
                     dt.Rows.Add(dr9);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(9).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr10 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr10[i] = file[i];
+                        dr10[i] = fields[i];
                     }
                     dt.Rows.Add(dr10);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(10).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr11 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr11[i] = file[i];
+                        dr11[i] = fields[i];
                     }
                     dt.Rows.Add(dr11);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(11).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr12 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr12[i] = file[i];
+                        dr12[i] = fields[i];
                     }
                     dt.Rows.Add(dr12);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(12).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr13 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr13[i] = file[i];
+                        dr13[i] = fields[i];
                     }
                     dt.Rows.Add(dr13);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(13).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr14 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr14[i] = file[i];
+                        dr14[i] = fields[i];
                     }
                     dt.Rows.Add(dr14);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(14).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr15 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr15[i] = file[i];
+                        dr15[i] = fields[i];
                     }
                     dt.Rows.Add(dr15);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(15).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr16 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr16[i] = file[i];
+                        dr16[i] = fields[i];
                     }
                     dt.Rows.Add(dr16);
                     line = File.ReadLines(openFileDialog1.FileName).Skip(16).Take(1).First();
-                    file = line.Split(',');
+                    fields = line.Split(',');
 
                     DataRow dr17 = dt.NewRow();
-                    for (int i = 0; i < file.Length; i++)
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        dr17[i] = file[i];
+                        dr17[i] = fields[i];
                     }
                     dt.Rows.Add(dr17);
                     dataGridView1.DataSource = dt;
